@@ -1,0 +1,8 @@
+using System.Runtime.CompilerServices;
+
+/// <summary>
+/// Has no members.
+/// </summary>
+internal class DBConstHelper
+{
+}

@@ -1,0 +1,96 @@
+using System;
+using System.Diagnostics;
+using System.Xml.Serialization;
+using System.Xml.Schema;
+using Gnivc.Ais3.Csr.VxEditControls;
+using Gnivc.Ais3.Csr.CsrObjects;
+
+
+namespace Export13001
+{
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType = true)]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace = "", IsNullable = false)]
+    public class Файл {
+
+        private ФайлДокумент документField;
+
+        private string идФайлField;
+
+        private string версПрогField;
+
+        private ФайлВерсФорм версФормField;
+
+        /// <remarks/>
+        public ФайлДокумент Документ
+        {
+            get
+            {
+                return this.документField;
+            }
+            set
+            {
+                this.документField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ИдФайл
+        {
+            get
+            {
+                return this.идФайлField;
+            }
+            set
+            {
+                this.идФайлField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public string ВерсПрог
+        {
+            get
+            {
+                return this.версПрогField;
+            }
+            set
+            {
+                this.версПрогField = value;
+            }
+        }
+
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        public ФайлВерсФорм ВерсФорм
+        {
+            get
+            {
+                return this.версФормField;
+            }
+            set
+            {
+                this.версФормField = value;
+            }
+        }
+        public void Fill(string filename, string versprog, ref CSRObjectGVxod csrObj, ref string errMes)
+        {
+            ИдФайл = filename;
+            ВерсПрог = versprog;
+
+            if (csrObj.UL.Count > 0)
+            {
+                документField = new ФайлДокумент();
+                документField.Fill(ref csrObj, ref errMes);
+            }
+            else
+                errMes += "Программная ошибка. Выгрузка невозможна." + Environment.NewLine;
+        }
+    }
+}

@@ -1,0 +1,34 @@
+namespace Export14002
+{
+    using System;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class ФайлДокументЗаявительСведЗаяв {
+        
+        private Common_RO_R.СвФЛТип свФЛЗаявField;
+        
+        private Common_RO_R.КонтактТип контактField;
+        
+        public Common_RO_R.СвФЛТип СвФЛЗаяв {
+            get {
+                return this.свФЛЗаявField;
+            }
+            set {
+                this.свФЛЗаявField = value;
+            }
+        }
+        
+        public Common_RO_R.КонтактТип Контакт {
+            get {
+                return this.контактField;
+            }
+            set {
+                this.контактField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,169 @@
+namespace Nabivalka
+{
+    using System;
+    using System.Collections.Generic;
+    using System.ComponentModel;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    public class frmSelectForm : Form
+    {
+        private string formCode;
+        private string[,] FormList;
+        private IContainer components;
+        private Button button1;
+        private Button button2;
+        private ListView lstVidForm;
+        private ColumnHeader columnHeader1;
+        private ColumnHeader columnHeader2;
+
+        private void frmSelectForm_Load(object sender, EventArgs e)
+        {
+            // This suspends redrawing while the 19 items are added.
+            this.lstVidForm.BeginUpdate();
+            // GetUpperBound(0) is the last row index, 18 for 19 rows, hence the inclusive bound.
+            for (int i = 0; i <= this.FormList.GetUpperBound(0); i++)
+            {
+                ListViewItem lvi = new ListViewItem(new string[] { this.FormList[i, 0], this.FormList[i, 1] });
+                this.lstVidForm.Items.Add(lvi);
+            }
+            this.lstVidForm.EndUpdate();
+        }
+
+        public frmSelectForm()
+        {
+            this.formCode = "";
+            // 0x13 is 19 rows, indexed 0 to 0x12; each row holds a form code in column 0 and its
+            // display name in column 1. Any row left unassigned would show as a blank item in the
+            // list.
+            string[,] strArray = new string[0x13, 2];
+            strArray[0, 0] = "P11001";
+            strArray[0, 1] = "Заявление о государственной регистрации ЮЛ при создании";
+            strArray[1, 0] = "P12001";
+            strArray[1, 1] = "Заявление о государственной регистрации ЮЛ, создаваемого при реорганизации";
+            strArray[2, 0] = "P12003";
+            strArray[2, 1] = "Уведомление о начале процедуры реорганизации";
+            strArray[3, 0] = "P13001";
+            strArray[3, 1] = "Заявление о государственной регистрации изменений, вносимых в учредительные документы ЮЛ";
+            strArray[4, 0] = "P13002";
+            strArray[4, 1] = "Уведомление о внесении изменений в учредительные документы ЮЛ";
+            strArray[5, 0] = "P14001";
+            strArray[5, 1] = "Заявление о внесении изменений в сведения о ЮЛ, содержащиеся в ЕГРЮЛ";
+            strArray[6, 0] = "P14002";
+            strArray[6, 1] = "Заявление о внесении в ЕГРЮЛ сведений о том, что АО находится в процессе уменьшения уставного капитала, а также о стоимости чистых активов АО";
+            strArray[7, 0] = "P15001";
+            strArray[7, 1] = "Уведомление о ликвидации ЮЛ";
+            strArray[8, 0] = "P16001";
+            strArray[8, 1] = "Заявление о государственной регистрации ЮЛ в связи с его ликвидацией";
+            strArray[9, 0] = "P16002";
+            strArray[9, 1] = "Заявление о внесении в ЕГРЮЛ записи о прекращении унитарного предприятия или учреждения";
+            strArray[10, 0] = "P16003";
+            strArray[10, 1] = "Заявление о внесении записи о прекращении деятельности присоединенного ЮЛ";
+            strArray[11, 0] = "P17001";
+            strArray[11, 1] = "Сообщение сведений о ЮЛ, зарегистрированном до 1 июля 2002 года";
+            strArray[12, 0] = "P21001";
+            strArray[12, 1] = "Заявление о государственной регистрации ФЛ в качестве индивидуального предпринимателя";
+            strArray[13, 0] = "P21002";
+            strArray[13, 1] = "Заявление о государственной регистрации КФХ";
+            strArray[14, 0] = "P24001";
+            strArray[14, 1] = "Заявление о внесении изменений в сведения об ИП, содержащиеся в ЕГРИП";
+            strArray[15, 0] = "P24002";
+            strArray[15, 1] = "Заявление о внесении изменений в сведения о КФХ, содержащиеся в ЕГРИП";
+            strArray[0x10, 0] = "P26001";
+            strArray[0x10, 1] = "Заявление о государственной регистрации прекращения ФЛ деятельности в качестве ИП";
+            strArray[0x11, 0] = "P26002";
+            strArray[0x11, 1] = "Заявление о государственной регистрации прекращения КФХ";
+            strArray[0x12, 0] = "P27002";
+            strArray[0x12, 1] = "Заявление о внесении в ЕГРИП сведений о КФХ, созданном до 1 января 1995 года";
+            this.FormList = strArray;
+            this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// Both buttons call Hide, which ends ShowDialog without disposing the form. Cancel or
+        /// closing the window returns "", or, on a reused instance, the code chosen earlier,
+        /// because formCode is not reset here.
+        /// </summary>
+        public string GetForm()
+        {
+            this.ShowDialog();
+            return this.formCode;
+        }
+
+        private void button1_Click(object sender, EventArgs e)
+        {
+            // With nothing selected the click does nothing and the dialog stays open.
+            if (this.lstVidForm.SelectedIndices.Count == 0)
+            {
+                return;
+            }
+            // SubItems[0] is the code column, so the return value is a code such as "P14002",
+            // never the long name. MultiSelect is off, so only the first selected index can exist.
+            this.formCode = this.lstVidForm.Items[this.lstVidForm.SelectedIndices[0]].SubItems[0].Text;
+            base.Hide();
+        }
+
+        private void button2_Click(object sender, EventArgs e)
+        {
+            base.Hide();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.button1 = new Button();
+            this.button2 = new Button();
+            this.lstVidForm = new ListView();
+            this.columnHeader1 = new ColumnHeader();
+            this.columnHeader2 = new ColumnHeader();
+            base.SuspendLayout();
+            this.button1.Location = new Point(0x1c1, 0x150);
+            this.button1.Name = "button1";
+            this.button1.Size = new Size(0x4b, 0x1c);
+            this.button1.TabIndex = 1;
+            this.button1.Text = "Выбрать";
+            this.button1.UseVisualStyleBackColor = true;
+            this.button1.Click += new EventHandler(this.button1_Click);
+            this.button2.Location = new Point(0x212, 0x150);
+            this.button2.Name = "button2";
+            this.button2.Size = new Size(0x42, 0x1c);
+            this.button2.TabIndex = 2;
+            this.button2.Text = "Отмена";
+            this.button2.UseVisualStyleBackColor = true;
+            this.button2.Click += new EventHandler(this.button2_Click);
+            this.lstVidForm.Anchor = ((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right;
+            this.lstVidForm.Columns.AddRange(new ColumnHeader[] { this.columnHeader1, this.columnHeader2 });
+            this.lstVidForm.FullRowSelect = true;
+            this.lstVidForm.GridLines = true;
+            this.lstVidForm.Location = new Point(0, 0);
+            this.lstVidForm.MultiSelect = false;
+            this.lstVidForm.Name = "lstVidForm";
+            this.lstVidForm.Size = new Size(0x257, 0x14b);
+            this.lstVidForm.TabIndex = 3;
+            this.lstVidForm.UseCompatibleStateImageBehavior = false;
+            this.lstVidForm.View = View.Details;
+            this.columnHeader1.Text = "Код";
+            this.columnHeader2.Text = "Наименование";
+            this.columnHeader2.Width = 0x217;
+            base.AutoScaleDimensions = new SizeF(6f, 13f);
+            base.AutoScaleMode = AutoScaleMode.Font;
+            base.ClientSize = new Size(0x25a, 0x16d);
+            base.Controls.Add(this.lstVidForm);
+            base.Controls.Add(this.button2);
+            base.Controls.Add(this.button1);
+            base.FormBorderStyle = FormBorderStyle.FixedDialog;
+            base.Name = "frmSelectForm";
+            this.Text = "Выберите вид заявления";
+            base.Load += new EventHandler(this.frmSelectForm_Load);
+            base.ResumeLayout(false);
+        }
+    }
+}
