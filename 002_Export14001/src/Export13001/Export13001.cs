@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Xml.Serialization;
 using System.Xml.Schema;
-using Gnivc.Ais3.Csr.VxEditControls;
 using Gnivc.Ais3.Csr.CsrObjects;
 
 

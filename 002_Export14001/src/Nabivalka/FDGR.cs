@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Common_RO_R;
 using Gnivc.Ais3.Csr.CsrObjects;
 
 using System.Xml.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
-using Gnivc.Ais3.Csr.CommunicationContract;
 using Contract;
 
 namespace Nabivalka
@@ -171,6 +169,8 @@ namespace Nabivalka
 
         public virtual string Check(string XPath)
         {
+            if (!Required && ToXML() == null)
+                return "";
             XPath = XPath.Trim() + ": ";
             StringBuilder sb = new StringBuilder("");
             
@@ -230,7 +230,7 @@ namespace Nabivalka
                 
             }
 
-            if (string.IsNullOrWhiteSpace(nd.Value) && !nd.HasAttributes && !nd.HasElements) nd = null;
+            if (string.IsNullOrWhiteSpace(nd.Value) && !nd.Attributes().Any(a => a.Value != "") && !nd.HasElements) nd = null;
 
             return nd; 
         }
@@ -344,7 +344,7 @@ namespace Nabivalka
             {
                 XElement x = node.ToXML();
                 if (x != null)
-                    s.Add(x);
+                    (s = s ?? new XElement(name)).Add(x);
             }
 
             return s;
@@ -421,7 +421,7 @@ namespace Nabivalka
 
             Attributes.Add("ТипНаселПункт", new rprXMLAttribute("ТипНаселПункт", @"^.{0,10}$", false));
             Attributes.Add("НаименНаселПункт", new rprXMLAttribute("НаименНаселПункт", @"^.{1,255}$", true));
-            Attributes.Add("КодАдрОбКладр", new rprXMLAttribute("КодАдрОбКладр", @"^$|^[0-9]{11}|[0-9]{15}$", false));
+            Attributes.Add("КодАдрОбКладр", new rprXMLAttribute("КодАдрОбКладр", @"^$|^([0-9]{11}|[0-9]{15})$", false));
         }
     }
 
@@ -433,7 +433,7 @@ namespace Nabivalka
 
             Attributes.Add("ТипУлица", new rprXMLAttribute("ТипУлица", @"^.{0,10}$", false));
             Attributes.Add("НаименУлица", new rprXMLAttribute("НаименУлица", @"^.{1,255}$", true));
-            Attributes.Add("КодАдрОбКладр", new rprXMLAttribute("КодАдрОбКладр", @"^$|^[0-9]{11}|[0-9]{15}$", false));
+            Attributes.Add("КодАдрОбКладр", new rprXMLAttribute("КодАдрОбКладр", @"^$|^([0-9]{11}|[0-9]{15})$", false));
         }
     }
 
@@ -507,8 +507,7 @@ namespace Nabivalka
 
         public override XElement ToXML()
         {
-            XElement nd = new XElement(Name);
-            nd = base.ToXML();
+            XElement nd = base.ToXML() ?? new XElement(Name);
             nd.Add(Регион.ToXML());
             nd.Add(Район.ToXML());
             nd.Add(Город.ToXML());
@@ -529,7 +528,7 @@ namespace Nabivalka
             : base(myName, inRequired, InPattern)
         {
 
-            Attributes.Add("КодГражд", new rprXMLAttribute("КодГражд", @"^1|2|3$", true));
+            Attributes.Add("КодГражд", new rprXMLAttribute("КодГражд", @"^(1|2|3)$", true));
             Attributes.Add("ОКСМ", new rprXMLAttribute("ОКСМ", @"^$|^[0-9]{3}$", false));
             Attributes.Add("НаимСтран", new rprXMLAttribute("НаимСтран", @"^.{0,255}$", false));
         }
@@ -622,8 +621,8 @@ namespace Nabivalka
 
     public class ДокИнФЛТип : rprXMLElement
     {
-        public УдЛичнИнТипР УЛДокИн = new УдЛичнИнТипР("СрокРазр", true, "");
-        public ПравЖитРФДок ПравЖитРФ = new ПравЖитРФДок("ДатаДейств", true, "");
+        public УдЛичнИнТипР УЛДокИн = new УдЛичнИнТипР("УЛДокИн", true, "");
+        public ПравЖитРФДок ПравЖитРФ = new ПравЖитРФДок("ПравЖитРФ", true, "");
 
         public ДокИнФЛТип(string myName, bool inRequired, string InPattern)
             : base(myName, inRequired, InPattern)
@@ -669,7 +668,7 @@ namespace Nabivalka
             : base(myName, inRequired, inPattern)
         {
             Attributes.Add("ИННФЛ", new rprXMLAttribute("ИННФЛ", @"^([0-9]{1}[1-9]{1}|[1-9]{1}[0-9]{1})[0-9]{10}$", true));
-            Attributes.Add("Пол", new rprXMLAttribute("Пол", @"^1|2$", false));
+            Attributes.Add("Пол", new rprXMLAttribute("Пол", @"^(1|2)$", false));
         }
 
         public override string CheckExt()
@@ -677,14 +676,15 @@ namespace Nabivalka
 
             string s = "";
 
-            if (string.IsNullOrWhiteSpace(УдЛичнФЛ.Value) & string.IsNullOrWhiteSpace(УдЛичнФЛ.Value))
+            // ДокИнФЛ has no attributes of its own; it is given when its УЛДокИн is.
+            if (УдЛичнФЛ.ToXML() == null & ДокИнФЛ.УЛДокИн.ToXML() == null)
             {
-                s = "Должен быть указан либо СрокРазр, либо ДатаДейств";
+                s = "Должен быть указан либо УдЛичнФЛ, либо ДокИнФЛ";
             }
 
-            if (!string.IsNullOrWhiteSpace(ДокИнФЛ.Value) & !string.IsNullOrWhiteSpace(ДокИнФЛ.Value))
+            if (УдЛичнФЛ.ToXML() != null & ДокИнФЛ.УЛДокИн.ToXML() != null)
             {
-                s = "Должен быть указан либо СрокРазр, либо ДатаДейств";
+                s = "Должен быть указан либо УдЛичнФЛ, либо ДокИнФЛ";
             }
 
 
@@ -693,6 +693,16 @@ namespace Nabivalka
 
         }
 
+    }
+
+    public class СведРождТип : rprXMLElement
+    {
+        public СведРождТип(string myName, bool inRequired, string InPattern)
+            : base(myName, inRequired, InPattern)
+        {
+            Attributes.Add("ДатаРожд", new rprXMLAttribute("ДатаРожд", @"^(((0[1-9]{1}|[1-2]{1}[0-9]{1})\.(0[1-9]{1}|1[0-2]{1}))|((30)\.(01|0[3-9]{1}|1[0-2]{1}))|((31)\.(01|03|05|07|08|10|12)))\.(18[0-9]{2}|19[0-9]{2}|20[0-9]{2})$", true));
+            Attributes.Add("МестоРожд", new rprXMLAttribute("МестоРожд", @"^.{0,255}$", false));
+        }
     }
 
     public  class СпВыдДокТип : rprXMLElement
