@@ -4,6 +4,7 @@ namespace Nabivalka
     using System.Data.OleDb;
     using System.Drawing;
     using System.Windows.Forms;
+    using Gnivc.Ais3.Csr.CsrObjects;
     using Nabivalka.Import.KLADR;
 
     /// <summary>
@@ -58,6 +59,7 @@ namespace Nabivalka
                 this.dbConnection.Close();
             }
             this.dbConnection = con;
+            CSRDict.SpOKSM.Loader = new CSRDictAccessLoader(CSRDict.SpOKSM, con);
             this.dbFile = dlg.FileName;
             this.lblStatus.Text = this.dbFile;
         }
