@@ -40,6 +40,7 @@ namespace CommonComponents.Catalog
             if (ReferenceEquals(searchChunks, null)) throw new ArgumentNullException("searchChunks");
             // The input is copied, so later changes to the source do not affect the result.
             _searchChunks = searchChunks.ToList();
+            _exceptions = new List<Exception>();
         }
 
         /// <summary>
@@ -59,6 +60,7 @@ namespace CommonComponents.Catalog
         {
             if (ReferenceEquals(exceptions, null)) throw new ArgumentNullException("exceptions");
             _exceptions = exceptions.ToList();
+            _searchChunks = new List<SchemeResultChain>();
         }
 
         #endregion
@@ -68,8 +70,7 @@ namespace CommonComponents.Catalog
         /// </summary>
         public IEnumerable<SchemeResultChain> SearchChunks
         {
-            // A copy is returned on each read; reading the list left unset throws
-            // ArgumentNullException.
+            // A copy is returned on each read.
             get { return _searchChunks.ToList(); }
         }
 

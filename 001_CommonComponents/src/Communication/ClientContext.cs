@@ -4,7 +4,7 @@ using System.Diagnostics;
 namespace CommonComponents.Communication
 {
     [Serializable]
-    [DebuggerDisplay("Name = {this.ContextName} Type = {ContextType}")]
+    [DebuggerDisplay("Name = {this.Name} Type = {ContextType}")]
     public sealed class ClientContext : ContextDetails
     {
         public ClientContext(string contextType, ContextDescription description, TransportRules transportRules, TransportChannelList channelList) :
@@ -15,7 +15,7 @@ namespace CommonComponents.Communication
             if (string.IsNullOrEmpty(contextType))
                 throw new ArgumentNullException("contextType");
 
-            СontextType = contextType;
+            ContextType = contextType;
             // A fresh Id for every instance, so two contexts built from the same description
             // differ.
             Id = Guid.NewGuid();
@@ -29,6 +29,6 @@ namespace CommonComponents.Communication
             get { return Description.Name; }
         }
 
-        public string СontextType { get; private set; }
+        public string ContextType { get; private set; }
     }
 }

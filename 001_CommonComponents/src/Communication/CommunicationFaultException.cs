@@ -1,6 +1,7 @@
 using System;
 using System.Security;
 using System.Runtime.Serialization;
+using System.ServiceModel;
 
 namespace CommonComponents.Communication
 {

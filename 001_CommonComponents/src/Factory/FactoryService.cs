@@ -9,7 +9,7 @@ namespace CommonComponents.Factory
 	/// <summary>
 	/// Сервис построения объектов.
 	/// </summary>
-	internal sealed class FactoryService : IFillFactoryService
+	internal sealed class FactoryService : IFillFactoryService, IFactoryService
 	{
 
 		/// <summary>

@@ -390,9 +390,12 @@ namespace CommonComponents.GenericHost
 			// The copy keeps HostName, so it is not given a new Guid name.
 			var hostEngineSetup = new HostEngineSetup();
 			hostEngineSetup.ConfigureHost(HostName, HostType, HostTypeAssembly);
-			// Only the domain setup is copied, never a live AppDomain; a source configured with a
-			// domain yields a copy with neither, and that copy fails Validate.
+			if (HostFactory != null)
+				hostEngineSetup.HostFactory = HostFactory;
+			// The domain setup or the domain itself, whichever this setup holds.
 			hostEngineSetup.ConfigureDomain(HostDomainSetup);
+			if (HostDomain != null)
+				hostEngineSetup.ConfigureDomain(HostDomain);
 			hostEngineSetup.ConfigureArgs(hostArgs, Culture, hostEvidence);
 			// The chain map and the arguments array are passed through, so the copy shares those
 			// inner objects with this setup.

@@ -26,6 +26,6 @@ namespace CommonComponents.Instrumentation
 
 		KeyValuePair<string, string> Format(string extendedPropertyName, object value);
 
-		LogExceptionInfo Format(System.Exception ex, System.Exception wrappedEx, bool handled);
+		LogEntryExceptionInfo Format(System.Exception ex, System.Exception wrappedEx, bool handled);
 	}
 }

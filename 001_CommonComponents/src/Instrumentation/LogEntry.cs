@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
-using CommonComponents.Instrumentation.SystemLogging;
 
 namespace CommonComponents.Instrumentation {
     [Serializable]
@@ -13,6 +12,7 @@ namespace CommonComponents.Instrumentation {
         /// </summary>
         public static readonly TimeSpan UninitializedElapsedTime = TimeSpan.FromTicks(-1);
 
+        [NonSerialized]
         private Stopwatch timeCounter;
         private List<LogEntryRelevantInfo> relevantInfosInternal;
 
@@ -154,7 +154,7 @@ namespace CommonComponents.Instrumentation {
 
         public IDictionary<string, string> ExtendedProperties { get; private set; }
 
-        public LogExceptionInfo ExceptionInfo { get; set; }
+        public LogEntryExceptionInfo ExceptionInfo { get; set; }
 
         public DateTime TimeStamp { get; set; }
         

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 namespace CommonComponents.Instrumentation
 {
     [Serializable]
-    internal sealed class LogEntryExceptionInfo : LogEntryRelevantInfo
+    public sealed class LogEntryExceptionInfo : LogEntryRelevantInfo
     {
         /// <summary>
         /// These indexes are offsets from basePropertiesId and must match the order of the entries

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Xml;
-using CommonComponents.ServiceInfrastructure;
 
 namespace CommonComponents.Instrumentation
 {
@@ -14,7 +13,7 @@ namespace CommonComponents.Instrumentation
     /// </summary>
     [Serializable]
     [EditorBrowsable(EditorBrowsableState.Never)]
-    internal sealed class NullItemType : IRealtimeMonitoringPropertiesItem
+    internal sealed class NullItemType : IRealtimeMonitoringCompareContainer
     {
         #region IRealtimeMonitoringNamedItem Members
 

@@ -70,31 +70,4 @@ namespace CommonComponents.Shared
 		/// </summary>
 		bool IsVertexStrategy { get; }
 	}
-
-	/// <summary>
-	/// Представляет управленца контекстом стратегии.
-	/// </summary>
-	public interface IStrategyContextManager
-	{
-		/// <summary>
-		/// Возвращает прокси-объект контекста данных.
-		/// </summary>
-		/// <returns>Инициализированный прокси-объект контекста данных.</returns>
-		IStrategyContext GetRuntimeProxy();
-
-		/// <summary>
-		/// Уведомляет о том, что инфраструктура более не использует этот экземпляр.
-		/// </summary>
-		void Finished();
-
-		/// <summary>
-		/// Стратегия обработчика, который вызвал обработку запроса.
-		/// </summary>
-		IStrategy CurrentStrategy { set; }
-
-		/// <summary>
-		/// Текущий обработчик запроса.
-		/// </summary>
-		StrategyHandler CurrentHandler { set; get; }
-	}
 }

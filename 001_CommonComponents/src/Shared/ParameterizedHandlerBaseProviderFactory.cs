@@ -1,4 +1,3 @@
-using CommonComponents.Exceptions;
 
 namespace CommonComponents.Shared
 {

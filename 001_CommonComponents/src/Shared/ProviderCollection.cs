@@ -15,7 +15,7 @@ namespace CommonComponents.Shared
     /// <typeparam name="TProvider">
     ///     Тип регистрируемого провайдера.
     /// </typeparam>
-    public sealed class ProviderCollection<TProvider> : IProviderCollection<TProvider>
+    public sealed class ProviderCollection<TProvider> : IProviderCollection<TProvider>, IRemovable
         where TProvider : class
     {
         private readonly IBuilderService builderService;
@@ -678,7 +678,7 @@ namespace CommonComponents.Shared
 
         private void IsFixedGuard()
         {
-            if(isReadOnly) throw new ProviderCollectionIsFixedException();
+            if(isReadOnly) throw new ReadOnlyException();
         }
 
         /// <summary>

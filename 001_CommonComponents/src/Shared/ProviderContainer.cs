@@ -1,5 +1,4 @@
 using System;
-using CommonComponents.Exceptions;
 
 namespace CommonComponents.Shared
 {

@@ -1,0 +1,9 @@
+namespace CommonComponents.Configuration
+{
+	/// <summary>
+	/// Identifies a configuration profile.
+	/// </summary>
+	public class ProfileInfo
+	{
+	}
+}

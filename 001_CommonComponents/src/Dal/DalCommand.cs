@@ -1,0 +1,9 @@
+namespace CommonComponents.Dal
+{
+    /// <summary>
+    /// A command the DAL engine executes.
+    /// </summary>
+    public class DalCommand
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace CommonComponents.RealtimeMonitoring
+{
+	/// <summary>
+	/// Settings an <see cref="IMessageDetailsProducer"/> makes snapshots with.
+	/// </summary>
+	internal sealed class SnapshotProduceSettings
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace CommonComponents.Shared
+{
+	/// <summary>
+	/// A host loaded by an <see cref="IHostFactory"/>.
+	/// </summary>
+	public interface IHost
+	{
+	}
+}
