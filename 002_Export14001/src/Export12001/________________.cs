@@ -8,6 +8,10 @@ namespace Export12001
 {
     using Common_RO_R;
     using Gnivc.Ais3.Csr.CsrObjects;
+    using ФайлДокументСвЮЛУчрЮЛРос = Export11001.ФайлДокументСвЮЛУчрЮЛРос;
+    using ФайлДокументСвЮЛУчрЮЛИн = Export11001.ФайлДокументСвЮЛУчрЮЛИн;
+    using ФайлДокументСвЮЛФормРеоргПублРешРеорг = Export16003.ФайлДокументПублРешРеорг;
+    using СвЗапЕГРЮЛ = Export16003.СвЗапЕГРЮЛ;
 
  
    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
