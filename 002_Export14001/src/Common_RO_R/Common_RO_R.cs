@@ -373,7 +373,6 @@ namespace Common_RO_R {
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class СведЗаявТипСвФЛЗаяв {
         
