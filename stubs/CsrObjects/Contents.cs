@@ -18,8 +18,9 @@ namespace Gnivc.Ais3.Csr.CsrObjects
 
     public class RecordIPFL : Record
     {
-        public StringField INN, FamLat, NameLat;
+        public StringField INN, FamLat, NameLat, FamFL, NameFL, OtchFL, Birthplace;
         public IntField IdSex;
+        public DateField Birthday;
     }
 
     public class RecordFL : Record
@@ -34,21 +35,41 @@ namespace Gnivc.Ais3.Csr.CsrObjects
         public StringField INN, OGRNIP, FamFL, NameFL, OtchFL;
     }
 
-    public class RecordAdr : Record { }
+    // A Russian address (region code, the KLADR-level names with their types) or, with InAdr, a
+    // foreign one.
+    public class RecordAdr : Record
+    {
+        public StringField Index, Region, RaionType, Raion, GorodType, Gorod, NaselPunktType, NaselPunkt,
+            UlicaType, Ulica, Dom, Korpus, Kvart, InAdr;
+    }
 
     public class RecordContact : Record
     {
-        public StringField Telefon;
+        public StringField Telefon, Email;
     }
 
-    public class RecordCitizen : Record { }
+    // KodGr: 1 citizen of Russia, 2 foreign citizen, 3 stateless.
+    public class RecordCitizen : Record
+    {
+        public IntField KodGr, IdOKSM;
+    }
 
-    public class RecordDUL : Record { }
+    public class RecordDUL : Record
+    {
+        public IntField KodDok;
+        public StringField NumDok, NameOrg, KodOrg;
+        public DateField DtDok;
+    }
 
-    public class RecordDRez : Record { }
+    // The document giving the right to live in Russia, valid until DtSrok.
+    public class RecordDRez : RecordDUL
+    {
+        public DateField DtSrok;
+    }
 
     public class RecordNotary : RecordRegObj
     {
         public IntField IdVidNotary;
+        public StringField INN, FamFL, NameFL, OtchFL;
     }
 }
