@@ -117,7 +117,7 @@ namespace Common_RO_R {
     
     public static class FillSmth {
         
-        // Способ выдачи документов: 1 - лично, 4 - лично заявителю или доверенному лицу, 2 - почтой
+        // Способ выдачи документов: IdVidIssue 1, 4, 2 - значения 1, 2, 3 (как в формах ИП)
         public static ФайлДокументЗаявительСпВыдДок FillIss(int vidIssue, ref string err)
         {
             switch (vidIssue)
