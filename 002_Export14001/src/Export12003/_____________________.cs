@@ -84,5 +84,42 @@ namespace Export12003 {
                 this.видЗаявитField = value;
             }
         }
+
+        public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordGOtpr otpr, ref string errMes, int vidIssue, Gnivc.Ais3.Csr.CsrObjects.RecordNotary not)
+        {
+            if (!otpr.NameP.IsEmpty())
+            {
+                this.СвЮЛПредУв = new Common_RO_R.СвЮЛТип();
+                this.СвЮЛПредУв.Fill(otpr, ref errMes);
+            }
+            if (!otpr.UprUL.IsEmptyOrDefault())
+            {
+                this.СвУпрОрг = new Common_RO_R.СвЮЛНТип();
+                this.СвУпрОрг.Fill(otpr.UprUL, ref errMes);
+            }
+            if (otpr.FLObj.Count > 0)
+            {
+                this.СведЗаяв = new ФайлДокументЗаявительСведЗаяв();
+                this.СведЗаяв.СвФЛЗаяв = new Common_RO_R.СвФЛТип();
+                if (otpr.FLObj[0].AdrObj.Count > 0 && !otpr.FLObj[0].AdrObj[0].IsEmptyOrDefault())
+                    this.СведЗаяв.СвФЛЗаяв.Fill(ref otpr.FLObj[0].FL, ref errMes, otpr.FLObj[0].AdrObj[0]);
+                else
+                    this.СведЗаяв.СвФЛЗаяв.Fill_2(ref otpr.FLObj[0].FL, ref errMes, null);
+                if (otpr.FLObj[0].ContactObj.Count > 0 && !otpr.FLObj[0].ContactObj[0].IsEmptyOrDefault())
+                {
+                    this.СведЗаяв.Контакт = new Common_RO_R.КонтактТип();
+                    this.СведЗаяв.Контакт.Fill(otpr.FLObj[0].ContactObj[0].Contact, ref errMes);
+                }
+            }
+            else
+                errMes += "Нет данных о заявителе" + Environment.NewLine;
+            this.СпВыдДок = Common_RO_R.FillSmth.FillIss(vidIssue, ref errMes);
+            this.СпВыдДокSpecified = true;
+            if (not != null)
+            {
+                this.Подпис = new Common_RO_R.ПодписТип();
+                this.Подпис.Fill(not, ref errMes);
+            }
+        }
     }
 }

@@ -127,6 +127,10 @@ namespace Export13001 {
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("1")]
         Item1,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("2")]
+        Item2,
     }
     
     /// <remarks/>

@@ -272,7 +272,7 @@ namespace Export13001 {
                     this.СвУстКап.ПублРешУмУК = new ФайлДокументСвУстКапПублРешУмУК();
                     this.СвУстКап.ДатаРешУмУК = ((object)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].DtResh)).ToString();
                     this.СвУстКап.ПублРешУмУК.Публик1 = ((object)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].DtPubl)).ToString();
-                    if ((((Gnivc.Ais3.Csr.CsrObjects.CSRBaseObject)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].DtPubl)).IsEmpty() == false)) {
+                    if ((((Gnivc.Ais3.Csr.CsrObjects.CSRBaseObject)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].DtPubl2)).IsEmpty() == false)) {
                         this.СвУстКап.ПублРешУмУК.Публик2 = ((object)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].DtPubl2)).ToString();
                     }
                 }
@@ -682,7 +682,7 @@ namespace Export13001 {
                             this.СвФилПред[i].ПрФилПред = ФайлДокументСвФилПредПрФилПред.Item1;
                             break;
                         case 100081:
-                            this.СвФилПред[i].ПрФилПред = ФайлДокументСвФилПредПрФилПред.Item1;
+                            this.СвФилПред[i].ПрФилПред = ФайлДокументСвФилПредПрФилПред.Item2;
                             break;
                         default:
                             errMes = errMes + "Не указан тип филиала/представительства" + System.Environment.NewLine;

@@ -141,6 +141,10 @@ namespace Export14001 {
         /// <remarks/>
         [System.Xml.Serialization.XmlEnumAttribute("1")]
         Item1,
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlEnumAttribute("2")]
+        Item2,
     }
     
     /// <remarks/>
