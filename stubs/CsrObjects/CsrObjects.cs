@@ -82,6 +82,8 @@ namespace Gnivc.Ais3.Csr.CsrObjects
     // created with the record, each field named after its member.
     public class Record
     {
+        // A stored record's own key and the key of the record that holds it (none for a document).
+        public StringField Id, IdHolder;
         public Description Description { get; set; }
         public string ObjName => Description.Name;
 
@@ -101,8 +103,8 @@ namespace Gnivc.Ais3.Csr.CsrObjects
 
         public IEnumerable<CSRField> Fields => Members.OfType<CSRField>();
 
-        public bool IsEmptyOrDefault() => Members.All(m => m is CSRField f ? f.IsEmpty() || f.IsDefault()
-            : m is Record r ? r.IsEmptyOrDefault() : ((IEnumerable)m).OfType<Record>().All(r => r.IsEmptyOrDefault()));
+        public bool IsEmptyOrDefault() => Members.All(m => m == Id || m == IdHolder || (m is CSRField f ? f.IsEmpty() || f.IsDefault()
+            : m is Record r ? r.IsEmptyOrDefault() : ((IEnumerable)m).OfType<Record>().All(r => r.IsEmptyOrDefault())));
 
         // Reads the named fields in order from the columns of the current row, as
         // MDBFunction.GetMDBQueryString selects them.
@@ -131,6 +133,8 @@ namespace Gnivc.Ais3.Csr.CsrObjects
 
     public abstract class CSRDictRecordSpr : Record
     {
+        // Dictionary records are no document's: their keys are no columns.
+        protected CSRDictRecordSpr() { Id.Description = IdHolder.Description = new Description { Name = "", Flags = (uint)DescriptionFlagsMask.Off }; }
         public abstract CSRField KeyField { get; }
     }
 

@@ -100,7 +100,7 @@ public class CsrDictTests : IDisposable
     [Fact]
     public void InsertScriptStoresTheRecordAndLeavesOutWhatIsOff()
     {
-        Exec("CREATE TABLE Probe (S TEXT, N TEXT, X TEXT, D DATETIME, G TEXT, I INTEGER)");
+        Exec("CREATE TABLE Probe (S TEXT, N TEXT, X TEXT, D DATETIME, G TEXT, I INTEGER, Id TEXT, IdHolder TEXT)");
         var r = new RecordProbe();
         r.S.Value = "О'Брайен";
         r.X.Value = "скрыто";
@@ -111,7 +111,7 @@ public class CsrDictTests : IDisposable
 
         Exec(MDBFunction.GetInsertScript(r));
         var back = new RecordProbe();
-        using (var dr = new OleDbCommand { CommandText = "select S, N, X, D, G, I from Probe", Connection = con }.ExecuteReader())
+        using (var dr = new OleDbCommand { CommandText = "select S, N, X, D, G, I, Id, IdHolder from Probe", Connection = con }.ExecuteReader())
             Assert.True(dr.Read() && back.GetRecordFromDB(dr));
 
         Assert.Equal("О'Брайен", back.S.Value);

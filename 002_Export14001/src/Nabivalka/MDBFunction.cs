@@ -1,7 +1,9 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using Gnivc.Ais3.Csr.CsrObjects;
 using System.Data.OleDb;
@@ -66,6 +68,53 @@ namespace Nabivalka
             return result;
         }
 
+
+        // Reads a stored document and all it holds; null when none has that key.
+        public static CSRObjectGVxod GetDocumentFromDB(string id, OleDbConnection connection)
+        {
+            CSRObjectGVxod document = (CSRObjectGVxod)GetRecordsFromDB(typeof(CSRObjectGVxod), "Id", id, connection).FirstOrDefault();
+            if (document != null)
+                GetHeldRecordsFromDB(document, connection);
+            return document;
+        }
+
+        // What a record holds is read as GetInsertScript stores it: for a record member the first
+        // row of its table whose IdHolder is the record's Id, for a collection member every such
+        // row in the order they were stored; then what each of them holds.
+        public static void GetHeldRecordsFromDB(Record holder, OleDbConnection connection)
+        {
+            foreach (FieldInfo member in holder.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => !typeof(CSRField).IsAssignableFrom(f.FieldType)))
+            {
+                IList list = member.GetValue(holder) as IList;
+                List<Record> read = GetRecordsFromDB(list == null ? member.FieldType : member.FieldType.GetGenericArguments()[0], "IdHolder", holder.Id.Value, connection);
+                if (list == null)
+                {
+                    read = read.Take(1).ToList();
+                    read.ForEach(r => member.SetValue(holder, r));
+                }
+                else
+                    read.ForEach(r => list.Add(r));
+                read.ForEach(r => GetHeldRecordsFromDB(r, connection));
+            }
+        }
+
+        static List<Record> GetRecordsFromDB(Type type, string keyname, string key, OleDbConnection connection)
+        {
+            Record sample = (Record)Activator.CreateInstance(type);
+            string querystring = string.Format("select {0} from [{1}] where [{2}]=?", string.Join(", ", sample.Fields.Select(c => "[" + c.ObjName + "]")), sample.ObjName, keyname);
+            OleDbCommand comm = new OleDbCommand() { CommandText = querystring, Connection = connection };
+            comm.Parameters.AddWithValue("@key", key);
+            List<Record> records = new List<Record>();
+            OleDbDataReader dr = comm.ExecuteReader();
+            while (dr.Read())
+            {
+                Record record = (Record)Activator.CreateInstance(type);
+                record.GetRecordFromDB(dr);
+                records.Add(record);
+            }
+            dr.Close();
+            return records;
+        }
 
         public static string GetMDBQueryString(ICSRDict dictionary)
         {

@@ -3,7 +3,10 @@ namespace Nabivalka
     using System;
     using System.Data.OleDb;
     using System.Drawing;
+    using System.IO;
+    using System.Text;
     using System.Windows.Forms;
+    using System.Xml.Serialization;
     using Gnivc.Ais3.Csr.CsrObjects;
     using Nabivalka.Import.KLADR;
 
@@ -27,14 +30,95 @@ namespace Nabivalka
             this.InitializeComponent();
         }
 
+        /// <summary>
+        /// The Fill of an Export folder's Файл.
+        /// </summary>
+        private delegate void FillFile(string filename, string versprog, ref CSRObjectGVxod csrObj, ref string errMes);
+
         private void btnExport_Click(object sender, EventArgs e)
         {
+            if (this.dbConnection == null)
+            {
+                MessageBox.Show(this, "Сначала откройте базу данных", this.Text);
+                return;
+            }
+            string document = this.ChooseDocument();
+            if (document == null)
+            {
+                return;
+            }
             string code = new frmSelectForm().GetForm();
             if (code == "")
             {
                 return;
             }
-            MessageBox.Show(this, "Выбран вид заявления " + code, this.Text);
+            var dlg = new FolderBrowserDialog { Description = "Папка для файла заявления" };
+            if (dlg.ShowDialog(this) != DialogResult.OK)
+            {
+                return;
+            }
+            MessageBox.Show(this, Export(this.dbConnection, document, code, dlg.SelectedPath), this.Text);
+        }
+
+        /// <summary>
+        /// Exports the stored document as the application of the kind the code names: the Файл of
+        /// the code's Export folder fills itself from the document and is written into the folder
+        /// as XML, named by its ИдФайл. Returns what the user is told; the outcome is logged.
+        /// </summary>
+        public static string Export(OleDbConnection con, string document, string code, string folder)
+        {
+            Type type = typeof(frmMain).Assembly.GetType("Export" + code.Substring(1) + ".Файл");
+            string result;
+            if (type == null)
+            {
+                result = "Заявление " + code + " не выгружается";
+            }
+            else
+            {
+                CSRObjectGVxod csrObj = MDBFunction.GetDocumentFromDB(document, con);
+                object file = Activator.CreateInstance(type);
+                string fileId = code + "_" + document;
+                string errMes = "";
+                ((FillFile)Delegate.CreateDelegate(typeof(FillFile), file, "Fill"))(fileId, "Nabivalka " + typeof(frmMain).Assembly.GetName().Version, ref csrObj, ref errMes);
+                if (errMes != "")
+                {
+                    result = "Заявление " + code + " не выгружено:" + Environment.NewLine + errMes;
+                }
+                else
+                {
+                    string path = Path.Combine(folder, fileId + ".xml");
+                    using (var w = new StreamWriter(path, false, Encoding.GetEncoding(1251)))
+                    {
+                        new XmlSerializer(type).Serialize(w, file);
+                    }
+                    result = "Заявление " + code + " выгружено в файл " + path;
+                }
+            }
+            belraRix.Log.Add("Документ " + document + ". " + result);
+            return result;
+        }
+
+        /// <summary>
+        /// Lists the documents of the open database by their legal entity or entrepreneur; returns
+        /// the chosen one's key, null when none is chosen.
+        /// </summary>
+        private string ChooseDocument()
+        {
+            var list = new ListView { Location = new Point(0, 0), Size = new Size(599, 331), View = View.Details, FullRowSelect = true, GridLines = true, MultiSelect = false };
+            list.Columns.Add("ИНН", 100);
+            list.Columns.Add("Наименование", 480);
+            var comm = new OleDbCommand { Connection = this.dbConnection, CommandText = "select g.Id, u.INN, u.NameP, i.INN, f.FamFL, f.NameFL, f.OtchFL from ((CSRObjectGVxod g left join CSRObjectUL u on u.IdHolder = g.Id) left join CSRObjectIP i on i.IdHolder = g.Id) left join IPFL f on f.IdHolder = i.Id" };
+            OleDbDataReader dr = comm.ExecuteReader();
+            while (dr.Read())
+            {
+                list.Items.Add(new ListViewItem(new[] { (dr[1] as string) ?? (dr[3] as string), (dr[2] as string) ?? string.Join(" ", dr[4], dr[5], dr[6]) }) { Tag = dr[0] });
+            }
+            dr.Close();
+            var ok = new Button { Text = "Выбрать", DialogResult = DialogResult.OK, Location = new Point(449, 336), Size = new Size(75, 28) };
+            var cancel = new Button { Text = "Отмена", DialogResult = DialogResult.Cancel, Location = new Point(530, 336), Size = new Size(66, 28) };
+            var frm = new Form { Text = "Выберите документ", ClientSize = new Size(602, 369), FormBorderStyle = FormBorderStyle.FixedDialog, StartPosition = FormStartPosition.CenterParent, AcceptButton = ok, CancelButton = cancel };
+            frm.Controls.AddRange(new Control[] { list, ok, cancel });
+            return frm.ShowDialog(this) == DialogResult.OK && list.SelectedItems.Count > 0 ? (string)list.SelectedItems[0].Tag : null;
         }
 
         private void btnOpenDb_Click(object sender, EventArgs e)
