@@ -35,7 +35,7 @@ public class ExportTests : IDisposable
     }
 
     // Stores a record and all it holds, each keyed and keyed to its holder, through GetInsertScript.
-    string Store(Record r, string holder = null)
+    internal string Store(Record r, string holder = null)
     {
         r.Id.Value = Guid.NewGuid().ToString();
         r.IdHolder.Value = holder;
@@ -46,9 +46,9 @@ public class ExportTests : IDisposable
         return r.Id.Value;
     }
 
-    static T With<T>(T item, Action<T> fill) { fill(item); return item; }
+    internal static T With<T>(T item, Action<T> fill) { fill(item); return item; }
 
-    static RecordFLObj Person(string inn, string fam, string name) => With(new RecordFLObj(), o =>
+    internal static RecordFLObj Person(string inn, string fam, string name) => With(new RecordFLObj(), o =>
     {
         o.FL.INN.Value = inn; o.FL.FamFL.Value = fam; o.FL.NameFL.Value = name; o.FL.OtchFL.Value = "Петрович";
         o.FL.Birthday.Value = new DateTime(1980, 2, 3); o.FL.Birthplace.Value = "г. Москва";
@@ -56,9 +56,9 @@ public class ExportTests : IDisposable
         o.ContactObj.Add(With(new RecordContactObj(), c => c.Contact.Telefon.Value = "+74951234567"));
     });
 
-    string Export(string document, string code) => frmMain.Export(con, document, code, dir);
+    internal string Export(string document, string code) => frmMain.Export(con, document, code, dir);
 
-    static XElement Xml(string message) => XElement.Load(message.Substring(message.IndexOf(" в файл ") + 8));
+    internal static XElement Xml(string message) => XElement.Load(message.Substring(message.IndexOf(" в файл ") + 8));
 
     [Fact]
     public void LegalEntityChangesExportAsP14001()
