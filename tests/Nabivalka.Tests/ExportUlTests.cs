@@ -80,8 +80,9 @@ public class ExportUlTests : IDisposable
     [Fact]
     public void P12003()
     {
-        XElement d = Export(Document(2), "P12003");
-        Assert.Equal("7701234567", Value(d, "СвРеоргЮЛ/СвЮЛ/@ИННЮЛ"));
+        XElement d = Export(Document(2, ul => { ul.GOtpr[0].OGRN.Value = "1027700000001"; ul.GOtpr[0].INN.Value = "7701234567"; ul.GOtpr[0].NameP.Value = "ООО \"Ромашка\""; }), "P12003");
+        Assert.Equal(new[] { "7701234567", "7701234567" }, new[] { Value(d, "СвРеоргЮЛ/СвЮЛ/@ИННЮЛ"), Value(d, "Заявитель/СвЮЛПредУв/@ИННЮЛ") });
+        Assert.Equal("1", Value(d, "Заявитель/СпВыдДок"));
         AssertApplicant(d);
     }
 
@@ -141,5 +142,85 @@ public class ExportUlTests : IDisposable
         XElement d = Export(Document(2), "P17001");
         Assert.Equal("ООО \"Лютик\"", Value(d, "СвЮЛ/@НаимЮЛСокр"));
         AssertApplicant(d);
+    }
+
+    static RecordUchr Uchr(int num, int vid, int status, Action<RecordUchr> fill) => With(new RecordUchr(), u => { u.Num.Value = num; u.IdVidObj.Value = vid; u.IdStatus.Value = status; fill(u); });
+
+    static void Before(RecordRUL rul, string inn) { rul.INN.Value = inn; rul.OGRN.Value = "10277000" + inn.Substring(5); rul.NameP.Value = "АО " + inn; }
+
+    // A participant comes in (1) with its new data, leaves (3) with its old, changes (2) with both.
+    [Fact]
+    public void P13001ParticipantsByKindAndStatus()
+    {
+        XElement d = Export(Document(2, ul =>
+        {
+            ul.Uchr.Add(Uchr(1, 1, 1, u => u.RULObj.Add(Rul(0))));
+            ul.Uchr.Add(Uchr(2, 1, 3, u => Before(u.RULBef, "7706666666")));
+            ul.Uchr.Add(Uchr(3, 1, 2, u => { Before(u.RULBef, "7707777777"); u.RULObj.Add(Rul(0)); }));
+            ul.Uchr.Add(Uchr(4, 3, 3, u => { u.FLBef.INN.Value = "770100000044"; u.FLBef.FamFL.Value = "Сидоров"; u.FLBef.NameFL.Value = "Сидор"; }));
+        }), "P13001");
+
+        Assert.Equal(new[] { "1:7705555555:", "2::7706666666", "3:7705555555:7707777777" },
+            d.Elements("УчастЮЛРос").Select(e => (string)e.Attribute("ПричВнесСв") + ":" + Value(e, "УчЮЛВн/@ИННЮЛ") + ":" + Value(e, "УчЮЛСод/@ИННЮЛ")));
+        Assert.Equal(new[] { "2", "Сидоров" }, new[] { Value(d, "УчастФЛ/@ПричВнесСв"), Value(d, "УчастФЛ/УчФЛСод//@Фамилия") });
+    }
+
+    [Theory]
+    [InlineData("P14002", 22, "3")]
+    [InlineData("P15001", 7, "4")]
+    [InlineData("P16002", 17, "2")]
+    [InlineData("P16003", 6, "2")]
+    public void ApplicantKinds(string code, int vidOtpr, string kind) => Assert.Equal(kind, Value(Export(Document(vidOtpr, Reorganisation), code), "Заявитель/@ВидЗаявит"));
+
+    // The organisation that applies for 15001 is a founder, but for kind 46 only the name of the deciding body.
+    [Fact]
+    public void P15001ApplicantsOrganisation()
+    {
+        Func<int, XElement> applicant = vid => Export(Document(vid, ul => { ul.GOtpr[0].NameP.Value = "АО \"Учредитель\""; ul.GOtpr[0].UprUL.NameP.Value = "АО \"УК\""; }), "P15001").Element("Заявитель");
+
+        XElement founder = applicant(3), body = applicant(46);
+
+        Assert.Equal(new[] { "АО \"Учредитель\"", null }, new[] { Value(founder, "СвЮЛУчр/@НаимЮЛПолн"), (string)founder.Attribute("НаимОргРеш") });
+        Assert.Equal(new[] { null, "АО \"Учредитель\"" }, new[] { (string)body.Element("СвЮЛУчр"), (string)body.Attribute("НаимОргРеш") });
+        Assert.Equal("АО \"УК\"", Value(body, "СвУпрОрг/@НаимЮЛПолн"));
+    }
+
+    [Fact]
+    public void UnknownParticipantStatusOrApplicantKindIsNotExported()
+    {
+        string participant = db.Export(db.Store(Document(2, ul => ul.Uchr.Add(Uchr(1, 1, 0, u => u.RULObj.Add(Rul(0)))))), "P13001");
+        string applicant = db.Export(db.Store(Document(99)), "P14002");
+
+        Assert.Equal("Заявление P13001 не выгружено:" + Environment.NewLine + "Не указана причина внесения сведений" + Environment.NewLine, participant);
+        Assert.Equal("Заявление P14002 не выгружено:" + Environment.NewLine + "Не выбран вид заявителя" + Environment.NewLine, applicant);
+    }
+
+    // 100080 is a branch (1), 100081 a representative office (2).
+    [Theory]
+    [InlineData("P13001")]
+    [InlineData("P14001")]
+    public void BranchesAndRepresentativeOffices(string code)
+    {
+        XElement d = Export(Document(2, ul =>
+        {
+            ul.Fil.Add(With(new RecordFil(), f => { f.IdVidObj.Value = 100080; f.NameP.Value = "Филиал"; }));
+            ul.Fil.Add(With(new RecordFil(), f => { f.IdVidObj.Value = 100081; f.NameP.Value = "Представительство"; }));
+        }), code);
+
+        Assert.Equal(new[] { "1:Филиал", "2:Представительство" }, d.Elements("СвФилПред").Select(f => (string)f.Attribute("ПрФилПред") + ":" + (string)f.Attribute("НаимФилПред")));
+    }
+
+    // The reduced capital's second publication is written when it has its own date.
+    [Fact]
+    public void P13001SecondPublicationOnlyWithItsDate()
+    {
+        Func<DateTime?, XElement> publ = second => Export(Document(2, ul => ul.Capital.Add(With(new RecordCapital(), c =>
+        {
+            c.IdVidKap.Value = 1; c.Idvidizm.Value = 2; c.Summa.Value = 10000; c.DtResh.Value = new DateTime(2013, 1, 10); c.DtPubl.Value = new DateTime(2013, 2, 1);
+            if (second != null) c.DtPubl2.Value = second.Value;
+        }))), "P13001").Element("СвУстКап").Element("ПублРешУмУК");
+
+        Assert.Equal(new[] { "01.02.2013", null }, new[] { (string)publ(null).Attribute("Публик1"), (string)publ(null).Attribute("Публик2") });
+        Assert.Equal("01.03.2013", (string)publ(new DateTime(2013, 3, 1)).Attribute("Публик2"));
     }
 }
