@@ -335,6 +335,7 @@ namespace Export24001
                 if (csrObj.IP[0].GosReg[0].IdZap.Value.ToString().Length == 15)
                 {
                     this.регНомОшField = csrObj.IP[0].GosReg[0].IdZap.Value.ToString();
+                    this.заявПредстField = ФайлДокументЗаявПредст.Item2;
                 }
                 else
                     errMes += "ОГРН введён с ошибкой" + Environment.NewLine;

@@ -259,6 +259,7 @@ namespace Export24002 {
             if (((CsrObjects.RecordGosReg)csrObj.IP[0].GosReg[0]).IdZap.Value.ToString() != "0") {
                 if (((CsrObjects.RecordGosReg)csrObj.IP[0].GosReg[0]).IdZap.Value.ToString().Length == 15) {
                     РегНомОш = ((CsrObjects.RecordGosReg)csrObj.IP[0].GosReg[0]).IdZap.Value.ToString();
+                    ЗаявПредст = ФайлДокументЗаявПредст.Item2;
                 } else {
                     errMes += "ОГРН введён с ошибкой" + System.Environment.NewLine;
                 }
