@@ -12,7 +12,7 @@ using Record = Gnivc.Ais3.Csr.CsrObjects.Record;
 using OleDbCommand = nab::System.Data.OleDb.OleDbCommand;
 using OleDbConnection = nab::System.Data.OleDb.OleDbConnection;
 
-public class ExportTests : IDisposable
+public partial class ExportTests : IDisposable
 {
     readonly string dir = Path.Combine(Path.GetTempPath(), "exp" + Guid.NewGuid().ToString("N"));
     readonly OleDbConnection con;
