@@ -48,6 +48,8 @@ namespace Nabivalka
                 return;
             }
             string code = new frmSelectForm().GetForm();
+            // Under Mono a dialog ended by Hide, as frmSelectForm's is, leaves this window disabled.
+            this.Enabled = true;
             if (code == "")
             {
                 return;
