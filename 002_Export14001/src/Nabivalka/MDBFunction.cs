@@ -81,20 +81,20 @@ namespace Nabivalka
         // What a record holds is read as GetInsertScript stores it: for a record member the first
         // row of its table whose IdHolder is the record's Id, for a collection member every such
         // row in the order they were stored; then what each of them holds.
-        public static void GetHeldRecordsFromDB(Record holder, OleDbConnection connection)
+        static void GetHeldRecordsFromDB(Record holder, OleDbConnection connection)
         {
             foreach (FieldInfo member in holder.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance).Where(f => !typeof(CSRField).IsAssignableFrom(f.FieldType)))
             {
                 IList list = member.GetValue(holder) as IList;
                 List<Record> read = GetRecordsFromDB(list == null ? member.FieldType : member.FieldType.GetGenericArguments()[0], "IdHolder", holder.Id.Value, connection);
-                if (list == null)
+                foreach (Record record in list == null ? read.Take(1) : read)
                 {
-                    read = read.Take(1).ToList();
-                    read.ForEach(r => member.SetValue(holder, r));
+                    if (list == null)
+                        member.SetValue(holder, record);
+                    else
+                        list.Add(record);
+                    GetHeldRecordsFromDB(record, connection);
                 }
-                else
-                    read.ForEach(r => list.Add(r));
-                read.ForEach(r => GetHeldRecordsFromDB(r, connection));
             }
         }
 
