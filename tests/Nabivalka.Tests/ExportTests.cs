@@ -12,6 +12,9 @@ using Record = Gnivc.Ais3.Csr.CsrObjects.Record;
 using OleDbCommand = nab::System.Data.OleDb.OleDbCommand;
 using OleDbConnection = nab::System.Data.OleDb.OleDbConnection;
 
+// The program's log file and dictionaries are static: the test classes run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public partial class ExportTests : IDisposable
 {
     readonly string dir = Path.Combine(Path.GetTempPath(), "exp" + Guid.NewGuid().ToString("N"));
