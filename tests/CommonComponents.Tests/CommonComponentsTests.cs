@@ -5,6 +5,7 @@ using System.Linq;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Linq;
 using CommonComponents.Catalog;
+using CommonComponents.EventPubSub;
 using CommonComponents.GenericHost;
 using CommonComponents.Instrumentation;
 using CommonComponents.Management;
@@ -141,6 +142,7 @@ public class CommonComponentsTests
         Assert.Equal(new[] { "started", "finished" }, logger.Written.Select(e => e.Message));
         var finish = logger.Written[1];
         Assert.Equal(1, finish.BeginID);
+        Assert.Equal(start.OrderedID, finish.ElapsedFromID);
         Assert.Equal(7, finish.SubsystemId);
         Assert.True(finish.ElapsedTime >= TimeSpan.Zero);
 
@@ -149,6 +151,29 @@ public class CommonComponentsTests
         formatter.Serialize(stream, finish);
         stream.Position = 0;
         Assert.Equal("finished", ((LogEntry)formatter.Deserialize(stream)).Message);
+    }
+#pragma warning restore 618
+
+#pragma warning disable 618
+    [Fact]
+    public void EnvelopeMatchesValuesByValueAndDeserializedEntryCanBeTimed()
+    {
+        var envelope = new EventMessageEnvelope();
+        envelope.Add("n", 5);
+        envelope.Add("s", "five");
+
+        Assert.True(envelope.Contains(new KeyValuePair<string, object>("n", 5)));
+        Assert.True(envelope.Contains(new KeyValuePair<string, object>("s", new string("five".ToCharArray()))));
+        Assert.False(envelope.Contains(new KeyValuePair<string, object>("n", 6)));
+
+        var formatter = new BinaryFormatter();
+        var stream = new MemoryStream();
+        formatter.Serialize(stream, new LogEntry(7, "Import", "timed"));
+        stream.Position = 0;
+        var entry = (LogEntry)formatter.Deserialize(stream);
+        entry.TimeCounter.Start();
+        entry.TimeCounter.Stop();
+        Assert.False(entry.TimeCounter.IsRunning);
     }
 #pragma warning restore 618
 

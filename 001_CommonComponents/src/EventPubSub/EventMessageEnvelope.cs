@@ -152,9 +152,7 @@ namespace CommonComponents.EventPubSub
         /// </summary>
         public bool Contains(KeyValuePair<string, object> item)
         {
-            // Values are compared with == on object, which is reference equality, so equal boxed
-            // values such as two boxed 5s do not match.
-            return attributes.ContainsKey(item.Key) && attributes[item.Key] == item.Value;
+            return attributes.ContainsKey(item.Key) && Equals(attributes[item.Key], item.Value);
         }
 
         /// <summary>

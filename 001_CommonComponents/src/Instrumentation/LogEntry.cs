@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Diagnostics;
+using System.Runtime.Serialization;
 
 namespace CommonComponents.Instrumentation {
     [Serializable]
@@ -109,6 +110,11 @@ namespace CommonComponents.Instrumentation {
             timeCounter = parentEntry.timeCounter;
             ElapsedFromID = parentEntry.OrderedID;
             return this;
+        }
+
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context) {
+            timeCounter = new Stopwatch();
         }
 
         public override Stopwatch TimeCounter {

@@ -148,10 +148,6 @@ namespace CommonComponents.Instrumentation
     [SuppressMessage("Microsoft.Design", "CA1006:DoNotNestGenericTypesInMemberSignatures", Justification = "Тонкая настройка логирования.")]
     public class LogScope2State : LogScope1State
     {
-        /// <summary>
-        /// The OrderID field is never assigned in this class, so ElapsedFromID stays 0 unless a
-        /// derived type sets it.
-        /// </summary>
         protected LogEntry _startEntry;
         protected Int64 _startEntryOrderID;
 
@@ -254,6 +250,7 @@ namespace CommonComponents.Instrumentation
             // ElapsedTime from this scope.
             if (service.ShouldLog(_startEntry))
                 WriteLogEntry(service, _startEntry);
+            _startEntryOrderID = _startEntry.OrderedID;
         }
 
         protected override void WriteFinishEntry()
