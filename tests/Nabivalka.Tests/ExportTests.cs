@@ -70,7 +70,7 @@ public partial class ExportTests : IDisposable
         ul.NameUL.Add(With(new RecordNameUL(), n => { n.NameP.Value = "Общество с ограниченной ответственностью \"Лютик\""; n.NameC.Value = "ООО \"Лютик\""; }));
         ul.Uchr.Add(With(new RecordUchr(), u => { u.Num.Value = 1; u.IdVidObj.Value = 1; u.IdStatus.Value = 1; }));
         ul.Uchr[0].RULObj.Add(With(new RecordRULObj(), o => { o.RUL.OGRN.Value = "1027700000002"; o.RUL.INN.Value = "7709876543"; o.RUL.NameP.Value = "АО \"Участник\""; }));
-        ul.UchrDolya.Add(With(new RecordUchrDolya(), d => { d.Num.Value = 1; d.IdVidObj.Value = 1; d.Summa.Value = 5000; d.DoliaProc.Value = 50; }));
+        ul.UchrDolya.Add(With(new RecordUchrDolya(), d => { d.Num.Value = 1; d.IdVidObj.Value = 1; d.Summa.Value = 3333.33; d.DoliaProc.Value = 33.33; }));
         ul.OKVED.Add(With(new RecordOKVED(), o => { o.OKVED.Value = "62.01"; o.IdTYPE.Value = 1; o.IdStatus.Value = 10; }));
         ul.GOtpr.Add(With(new RecordGOtpr(), g => { g.Num.Value = 1; g.IdVidOtpr.Value = 2; g.FLObj.Add(Person("770100000011", "Иванов", "Иван")); }));
         var doc = With(new CSRObjectGVxod(), d => { d.IdVidReg.Value = 100008; d.IdVidIssue.Value = 1; d.UL.Add(ul); });
@@ -84,7 +84,7 @@ public partial class ExportTests : IDisposable
         Assert.Equal("ООО \"Лютик\"", (string)d.Element("СвНаимЮЛ").Attribute("НаимЮЛСокр"));
         XElement member = d.Element("УчастЮЛРос");
         Assert.Equal("7709876543", (string)member.Element("УчЮЛВн").Attribute("ИННЮЛ"));
-        Assert.Equal(new[] { "5000", "50" }, new[] { (string)member.Element("ДоляУстКап").Attribute("НоминСтоим"), (string)member.Element("ДоляУстКап").Element("ДоляПроц") });
+        Assert.Equal(new[] { "3333.33", "33.33" }, new[] { (string)member.Element("ДоляУстКап").Attribute("НоминСтоим"), (string)member.Element("ДоляУстКап").Element("ДоляПроц") });
         Assert.Equal("62.01", (string)d.Element("КодОКВЭД").Element("СвОКВЭДВнес").Attribute("ОснОКВЭД"));
         XElement applicant = d.Element("Заявитель").Element("СведЗаяв").Element("СвФЛЗаяв");
         Assert.Equal("Иванов", (string)applicant.Element("ФИО").Attribute("Фамилия"));
