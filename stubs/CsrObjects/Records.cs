@@ -13,7 +13,8 @@ namespace Gnivc.Ais3.Csr.CsrObjects
 
     public class CSRObjectUL : Record
     {
-        public StringField INN, OGRN, NameP;
+        public StringField INN, OGRN, NameP, KPP, RegNum, RegOrg;
+        public DateField DtReg;
         public LinkedTable<RecordNameUL> NameUL;
         public LinkedTable<RecordULAdr> Adr;
         public LinkedTable<RecordAdrObj> AdrObj;

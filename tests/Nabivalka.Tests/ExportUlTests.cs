@@ -80,8 +80,17 @@ public class ExportUlTests : IDisposable
     [Fact]
     public void P12003()
     {
-        XElement d = Export(Document(2, ul => { ul.GOtpr[0].OGRN.Value = "1027700000001"; ul.GOtpr[0].INN.Value = "7701234567"; ul.GOtpr[0].NameP.Value = "ООО \"Ромашка\""; }), "P12003");
-        Assert.Equal(new[] { "7701234567", "7701234567" }, new[] { Value(d, "СвРеоргЮЛ/СвЮЛ/@ИННЮЛ"), Value(d, "Заявитель/СвЮЛПредУв/@ИННЮЛ") });
+        XElement d = Export(Document(2, ul =>
+        {
+            ul.GOtpr[0].OGRN.Value = "1027700000001"; ul.GOtpr[0].INN.Value = "7701234567"; ul.GOtpr[0].NameP.Value = "ООО \"Ромашка\"";
+            Reorganisation(ul);
+            ul.Preem.Add(new RecordPreem());
+            ul.Preem[1].RULObj.Add(With(new RecordRULObj(), o => { o.RUL.OGRN.Value = "1027700000004"; o.RUL.INN.Value = "7706666666"; o.RUL.NameP.Value = "АО \"Второе\""; }));
+        }), "P12003");
+        Assert.Equal(new[] { "1027700000001", "1027700000003", "1027700000004" }, d.Elements("СвРеоргЮЛ").Select(r => (string)r.Element("СвЮЛ").Attribute("ОГРН")));
+        Assert.Equal(new[] { "АО \"Преемник\"", "АО \"Второе\"" }, d.Elements("СвРеоргЮЛ").Skip(1).Select(r => (string)r.Element("СвЮЛ").Attribute("НаимЮЛПолн")));
+        Assert.Equal(new[] { "2127700000022", "06.03.2012", "" }, new[] { Value(d, "СвРеоргЮЛ[2]/СвЗапНачРеорг/@ГРН"), Value(d, "СвРеоргЮЛ[2]/СвЗапНачРеорг/@ДатаВнЗап"), Value(d, "СвРеоргЮЛ[3]/СвЗапНачРеорг/@ГРН") });
+        Assert.Equal("7701234567", Value(d, "Заявитель/СвЮЛПредУв/@ИННЮЛ"));
         Assert.Equal("1", Value(d, "Заявитель/СпВыдДок"));
         AssertApplicant(d);
     }
@@ -139,8 +148,9 @@ public class ExportUlTests : IDisposable
     [Fact]
     public void P17001()
     {
-        XElement d = Export(Document(2), "P17001");
+        XElement d = Export(Document(2, ul => { ul.KPP.Value = "770101001"; ul.RegNum.Value = "12345"; ul.DtReg.Value = new DateTime(1999, 5, 6); ul.RegOrg.Value = "МРП г. Москвы"; }), "P17001");
         Assert.Equal("ООО \"Лютик\"", Value(d, "СвЮЛ/@НаимЮЛСокр"));
+        Assert.Equal(new[] { "770101001", "12345", "06.05.1999", "МРП г. Москвы" }, new[] { "@КПП", "СвРегДо2002/@РегНомер", "СвРегДо2002/@ДатаРег", "СвРегДо2002/@НаимРегОрг" }.Select(a => Value(d, "СвЮЛ/СвОбрЮЛ/" + a)));
         AssertApplicant(d);
     }
 

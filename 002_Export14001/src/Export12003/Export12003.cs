@@ -130,9 +130,29 @@ namespace Export12003
 
         public void Fill(ref CSRObjectGVxod csrObj, ref string errMes)
         {
-            this.СвРеоргЮЛ = new ФайлДокументСвРеоргЮЛ[] { new ФайлДокументСвРеоргЮЛ() };
+            int nPreem = csrObj.UL[0].Preem.Count();
+            this.СвРеоргЮЛ = new ФайлДокументСвРеоргЮЛ[nPreem + 1];
+            this.СвРеоргЮЛ[0] = new ФайлДокументСвРеоргЮЛ();
             this.СвРеоргЮЛ[0].СвЮЛ = new Common_RO_R.СвЮЛТип();
             this.СвРеоргЮЛ[0].СвЮЛ.Fill(csrObj.UL[0], ref errMes);
+            for (int i = 0; i < nPreem; i++)
+            {
+                RecordPreem preem = csrObj.UL[0].Preem[i];
+                this.СвРеоргЮЛ[i + 1] = new ФайлДокументСвРеоргЮЛ();
+                if (preem.RULObj.Count() > 0 && !preem.RULObj[0].RUL.IsEmptyOrDefault())
+                {
+                    this.СвРеоргЮЛ[i + 1].СвЮЛ = new Common_RO_R.СвЮЛТип();
+                    this.СвРеоргЮЛ[i + 1].СвЮЛ.Fill(ref preem.RULObj[0].RUL, ref errMes);
+                }
+                else
+                    errMes += "Нет данных о реорганизуемом ЮЛ" + Environment.NewLine;
+                if (!preem.Grn12003.IsEmpty() && !preem.DtGrn12003.IsEmpty())
+                {
+                    this.СвРеоргЮЛ[i + 1].СвЗапНачРеорг = new СвЗапЕГРЮЛ();
+                    this.СвРеоргЮЛ[i + 1].СвЗапНачРеорг.ГРН = preem.Grn12003.Value;
+                    this.СвРеоргЮЛ[i + 1].СвЗапНачРеорг.ДатаВнЗап = preem.DtGrn12003.AsString;
+                }
+            }
             if (csrObj.UL[0].GOtpr.Count() > 0)
             {
                 int num = csrObj.UL[0].GOtpr[0].Num.Value;

@@ -215,6 +215,15 @@ namespace Export17001 {
             СвОбрЮЛ = new ФайлДокументСвЮЛСвОбрЮЛ();
             if (!ul.INN.IsEmpty())
                 СвОбрЮЛ.ИННЮЛ = ul.INN.AsString;
+            if (!ul.KPP.IsEmpty())
+                СвОбрЮЛ.КПП = ul.KPP.AsString;
+            if (!ul.RegNum.IsEmpty())
+            {
+                СвОбрЮЛ.СвРегДо2002 = new ФайлДокументСвЮЛСвОбрЮЛСвРегДо2002();
+                СвОбрЮЛ.СвРегДо2002.РегНомер = ul.RegNum.AsString;
+                СвОбрЮЛ.СвРегДо2002.ДатаРег = ul.DtReg.AsString;
+                СвОбрЮЛ.СвРегДо2002.НаимРегОрг = ul.RegOrg.AsString;
+            }
 
             if (ul.Adr.Count > 0)
             {

@@ -11,7 +11,7 @@ CREATE TABLE SpOKSM (IdOKSM INTEGER PRIMARY KEY, Kod TEXT, Name TEXT, dtstart DA
 -- Documents (Gnivc.Ais3.Csr.CsrObjects records): a table per record type named by its ObjName, a column per
 -- field; Id is the record's key, IdHolder the key of the record that holds it (the document CSRObjectGVxod has none)
 CREATE TABLE CSRObjectGVxod (Id TEXT PRIMARY KEY, IdHolder TEXT, IdVidReg INTEGER, IdVidIssue INTEGER);
-CREATE TABLE CSRObjectUL (Id TEXT PRIMARY KEY, IdHolder TEXT, INN TEXT, OGRN TEXT, NameP TEXT);
+CREATE TABLE CSRObjectUL (Id TEXT PRIMARY KEY, IdHolder TEXT, INN TEXT, OGRN TEXT, NameP TEXT, KPP TEXT, RegNum TEXT, RegOrg TEXT, DtReg DATETIME);
 CREATE TABLE NameUL (Id TEXT PRIMARY KEY, IdHolder TEXT, NameP TEXT, NameC TEXT);
 CREATE TABLE ULAdr (Id TEXT PRIMARY KEY, IdHolder TEXT);
 CREATE TABLE Adr (Id TEXT PRIMARY KEY, IdHolder TEXT, [Index] TEXT, Region TEXT, RaionType TEXT, Raion TEXT, GorodType TEXT, Gorod TEXT, NaselPunktType TEXT, NaselPunkt TEXT, UlicaType TEXT, Ulica TEXT, Dom TEXT, Korpus TEXT, Kvart TEXT, InAdr TEXT);
