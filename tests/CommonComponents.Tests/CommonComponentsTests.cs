@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Xml.Linq;
 using CommonComponents.Catalog;
@@ -58,6 +59,10 @@ public class CommonComponentsTests
         providers.Remove("instance");
         Assert.Null(providers.GetDefault());
         Assert.Equal(new[] { "lazy", "per call" }, providers.GetKeys().OrderBy(k => k));
+
+        providers.AddContainer(new LeavingContainer("leaving"));
+        Assert.Equal(new[] { "lazy", "per call" }, providers.Get(p => true).Select(p => p.Key).OrderBy(k => k));
+        Assert.False(providers.Contains("leaving"));
     }
 
     [Fact]
@@ -98,6 +103,20 @@ public class CommonComponentsTests
         Assert.Equal(7, inner.GetItemValue<int>("n"));
         Assert.False(inner.Contains("o"));
         Assert.Equal(new[] { "n" }, added);
+    }
+
+    [Fact]
+    public void InterceptedDataContextCreatesChildrenAndComesBackFromSerialization()
+    {
+        var child = new InterceptedDataContext(new DataContext("root")).CreateChildContext("child", true);
+        Assert.Equal("child", child.Name);
+        Assert.True(child.HideParentContext);
+
+        var formatter = new BinaryFormatter();
+        var stream = new MemoryStream();
+        formatter.Serialize(stream, new InterceptedDataContext(new LocalContext("local")));
+        stream.Position = 0;
+        Assert.Equal("local", ((IDataContext)formatter.Deserialize(stream)).Name);
     }
 
     [Fact]
@@ -153,6 +172,28 @@ public class CommonComponentsTests
         Assert.Equal("finished", ((LogEntry)formatter.Deserialize(stream)).Message);
     }
 #pragma warning restore 618
+
+    [Fact]
+    public void EventWithANullAttributeComesBackFromSerialization()
+    {
+        var attributes = new Dictionary<string, object> { { "Name", "started" }, { "HostRole", null } };
+        var message = (EventMessage)Activator.CreateInstance(typeof(EventMessage), BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { attributes }, null);
+        var formatter = new BinaryFormatter();
+        var stream = new MemoryStream();
+        formatter.Serialize(stream, message);
+        stream.Position = 0;
+        var copy = (EventMessage)formatter.Deserialize(stream);
+
+        Assert.Equal("started", copy.Name);
+        Assert.Null(copy.HostRole);
+    }
+
+    [Fact]
+    public void ProfilingLevelCheckTakesTheServiceLevel()
+    {
+        Assert.True(NullProfilingEntry.NullEntry.SuitLevelConditions(1));
+        Assert.False(NullProfilingEntry.NullEntry.SuitLevelConditions(int.MinValue));
+    }
 
 #pragma warning disable 618
     [Fact]
@@ -220,7 +261,9 @@ public class CommonComponentsTests
         var failing = new Catalog(new CatalogSearchingResult(new Exception("down")));
         var address = new Uri("catalog://scheme/catalog");
 
-        Assert.Equal("a", catalog.SearchItem(address).Name);
+        Assert.Equal("a", new Catalog(new CatalogSearchingResult(new[] { new Item("a") })).SearchItem(address).Name);
+        Assert.Throws<AggregateException>(() => catalog.SearchItem(address));
+        Assert.Throws<AggregateException>(() => new Catalog(new CatalogSearchingResult(new Item[0])).SearchItem(address));
         Assert.Equal(new[] { "b" }, catalog.SearchItems(address, i => i.Name != "a").Select(i => i.Name));
         var error = Assert.Throws<AggregateException>(() => failing.SearchItem(address));
         Assert.Equal("down", error.InnerExceptions.Single().Message);
@@ -265,6 +308,11 @@ public class CommonComponentsTests
         wrapper.Dispose();
         Assert.Contains("disposed", Assert.Throws<InvalidOperationException>(() => wrapper.Count).Message);
         Assert.Equal(1, context.GetItemValue<int>("free"));
+
+        var services = new ReadonlyServiceCollectionAdapter(new BuildingServices(), t => t != typeof(Hello));
+        Assert.IsType<List<int>>(services.Resolve(typeof(List<int>)));
+        Assert.Throws<InvalidOperationException>(() => services.Resolve(typeof(Hello)));
+        Assert.Throws<InvalidOperationException>(() => services.Resolve<Hello>());
     }
 
     [Fact]

@@ -83,3 +83,43 @@ class Catalog : ICatalogService
         return !result.SearchExceptions.GetEnumerator().MoveNext();
     }
 }
+
+// A collection of services that builds whatever type it is asked to resolve.
+class BuildingServices : IServiceCollection
+{
+    public object Resolve(Type serviceType) { return Activator.CreateInstance(serviceType); }
+    public TService Resolve<TService>() { return (TService)Resolve(typeof(TService)); }
+    public object GetService(Type serviceType) { throw new NotSupportedException(); }
+    public bool Contains(Type serviceType) { throw new NotSupportedException(); }
+    public bool Contains<TService>() { throw new NotSupportedException(); }
+    public object Get(Type serviceType) { throw new NotSupportedException(); }
+    public TService Get<TService>() { throw new NotSupportedException(); }
+    public bool TryGet(Type serviceType, out object serviceInstance) { throw new NotSupportedException(); }
+    public bool TryGet<TService>(out TService serviceInstance) { throw new NotSupportedException(); }
+    public void Add(Type serviceType, object serviceInstance) { throw new NotSupportedException(); }
+    public void Add<TService>(TService serviceInstance) { throw new NotSupportedException(); }
+    public object AddNew(Type serviceType, Type registerAs) { throw new NotSupportedException(); }
+    public TRegisterAs AddNew<TService, TRegisterAs>() where TService : TRegisterAs { throw new NotSupportedException(); }
+    public object AddNew(Type serviceType) { throw new NotSupportedException(); }
+    public TService AddNew<TService>() { throw new NotSupportedException(); }
+    public void AddOnDemand(Type serviceType, Type registerAs) { throw new NotSupportedException(); }
+    public void AddOnDemand<TService, TRegisterAs>() where TService : TRegisterAs { throw new NotSupportedException(); }
+    public void AddOnDemand(Type serviceType) { throw new NotSupportedException(); }
+    public void AddOnDemand<TService>() { throw new NotSupportedException(); }
+    public IServiceCollection CreateChildServiceCollection() { throw new NotSupportedException(); }
+}
+
+// A container marked for removal that would still hand out a provider.
+class LeavingContainer : ProviderContainerBase<IGreeter>
+{
+    public LeavingContainer(string id) : base(id) { }
+    public override bool WaitRemove { get { return true; } }
+    public override bool TryGetProvider(out IGreeter provider) { provider = new Hello(); return true; }
+}
+
+// A data context whose type lives in the test assembly.
+[Serializable]
+class LocalContext : DataContext
+{
+    public LocalContext(string name) : base(name) { }
+}

@@ -20,7 +20,7 @@ namespace CommonComponents.Catalog {
         /// Единственный найденный элемент каталога.
         /// </returns>
         /// <exception cref="AggregateException">
-        /// В случае, если просматривемый адрес указывает на целую группу элементов, или при просмотре каталога возникли исключения.
+        /// В случае, если просматривемый адрес не указывает ни на один элемент или указывает на целую группу элементов, или при просмотре каталога возникли исключения.
         /// </exception>
         public static ICatalogItem SearchItem(this ICatalogService service, Uri address) {
             // The result is read even when the search fails, so TryToSearchItems must fill it with
@@ -31,9 +31,12 @@ namespace CommonComponents.Catalog {
                 // collected during the search.
                 throw new AggregateException(string.Format("Ошибка поиска элемента каталога по адресу \"{0}\". Детальная информация находится во вложенных исключениях.", address), items.SearchExceptions);
             }
-            // First() throws InvalidOperationException when the search succeeds but finds nothing.
-            // When several items are found, only the first is returned.
-            return items.FoundItems.First();
+            // An address that finds no item or a whole group of items is reported the same way.
+            var found = items.FoundItems.ToList();
+            if(found.Count != 1) {
+                throw new AggregateException(string.Format("По адресу \"{0}\" найден не единственный элемент каталога (найдено: {1}).", address, found.Count));
+            }
+            return found[0];
         }
 
         /// <summary>

@@ -114,10 +114,10 @@ namespace CommonComponents.EventPubSub
             this.attributes = new Dictionary<string, object>();
             foreach (var item in info)
             {
-                // Only values whose type code is not Object are accepted, meaning primitives,
-                // strings, DateTime and similar. Guids, TimeSpans and Guid arrays are kept as
-                // strings for this reason.
-                if (Type.GetTypeCode(item.ObjectType) == TypeCode.Object)
+                // Only null or values whose type code is not Object are accepted, meaning
+                // primitives, strings, DateTime and similar (a null is recorded with type Object).
+                // Guids, TimeSpans and Guid arrays are kept as strings for this reason.
+                if (item.Value != null && Type.GetTypeCode(item.ObjectType) == TypeCode.Object)
                 {
                     throw new ArgumentException(
                         string.Format("The values of attributes are supposed to be simple objects! ('{0}' value is not)", item.Name));
@@ -499,10 +499,9 @@ namespace CommonComponents.EventPubSub
         /// <param name="arrayIndex">Индекс, с которого начинается копирование.</param>
         public void CopyTo(KeyValuePair<string, object>[] array, int arrayIndex)
         {
-            // The copied length is the smaller of Count and the array's total length, ignoring
-            // arrayIndex. For example, 3 attributes copied into a 5-slot array at index 4 ask for
-            // 3 slots where only 1 remains, and Array.Copy throws.
-            Array.Copy(this.attributes.ToArray(), 0, array, arrayIndex, Math.Min(this.attributes.Count, array.Count()));
+            // Every attribute is copied; an array too short from arrayIndex on makes Array.Copy
+            // throw.
+            Array.Copy(this.attributes.ToArray(), 0, array, arrayIndex, this.attributes.Count);
         }
 
         /// <summary>

@@ -160,13 +160,13 @@ namespace CommonComponents.EventPubSub
         /// </summary>
         public void CopyTo(KeyValuePair<string, object>[] array, int arrayIndex)
         {
-            // At most array.Count() items are copied, measured from the start of the array, so a
-            // nonzero arrayIndex with a short array can still throw.
+            // Every attribute is copied; an array too short from arrayIndex on makes Array.Copy
+            // throw.
             Array.Copy(attributes.ToArray(),
                        0,
                        array,
                        arrayIndex,
-                       Math.Min(attributes.Count, array.Count()));
+                       attributes.Count);
         }
 
         /// <summary>
@@ -190,8 +190,7 @@ namespace CommonComponents.EventPubSub
         /// </summary>
         public bool Remove(KeyValuePair<string, object> item)
         {
-            // Only the key is used; the pair is removed even if its value differs.
-            return attributes.Remove(item.Key);
+            return Contains(item) && attributes.Remove(item.Key);
         }
 
         /// <summary>

@@ -940,10 +940,10 @@ namespace CommonComponents.Instrumentation
 
                 // Store always?
                 if (message < NotEffectSending)
-                     return (Math.Abs(message) == Math.Abs(level));
+                     return (Math.Abs((long)message) == Math.Abs((long)level));
 
                 // Proper?
-                if ((level != NotEffectSending) && Math.Abs(message) >= Math.Abs(level)) return true;
+                if ((level != NotEffectSending) && Math.Abs((long)message) >= Math.Abs((long)level)) return true;
 
             // Reached when a positive message is smaller in magnitude than level, when level is 0
             // and message is positive, or when message 0 meets level int.MaxValue.

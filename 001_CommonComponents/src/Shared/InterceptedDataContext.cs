@@ -128,13 +128,14 @@ namespace CommonComponents.Shared
         #region ==================== METHODS: public =====================
 
         /// <summary>
-        /// The concrete type name is written next to the context so that deserialization can ask
-        /// for the value by that exact type. A null inner context throws here.
+        /// The concrete type's assembly-qualified name is written next to the context so that
+        /// deserialization can ask for the value by that exact type. A null inner context throws
+        /// here.
         /// </summary>
         [SecurityCritical, SecurityPermission(SecurityAction.Demand, Flags = SecurityPermissionFlag.SerializationFormatter)]
         public void GetObjectData(SerializationInfo info, StreamingContext context)
         {
-            info.AddValue("ContextType", internalContext.GetType().FullName);
+            info.AddValue("ContextType", internalContext.GetType().AssemblyQualifiedName);
             info.AddValue("Context", internalContext);
         }
 
@@ -144,9 +145,8 @@ namespace CommonComponents.Shared
             // restored for them.
             if (mSiInfo == null)
                 return;
-            // Type.GetType with a full name but no assembly name resolves only types in the
-            // calling assembly or mscorlib. When it cannot resolve, the inner context silently
-            // stays null.
+            // The stored name carries its assembly, so a context type from any loadable assembly
+            // resolves. When it cannot resolve, the inner context silently stays null.
             Type t = Type.GetType(mSiInfo.GetString("ContextType"));
             if (t == null)
                 return;
@@ -232,15 +232,15 @@ namespace CommonComponents.Shared
         {
             #region Strategy Preprocessing
 
-            // Existing starts null, so some pre-handler must put the child context there. With no
-            // strategies registered, every child creation is refused.
+            // Existing starts as the child of the inner context; a pre-handler may replace it, or
+            // set it to null to refuse the creation.
             var strategyContext =
                 new DataContextStrategyContext
                     {
                         DataContext = internalContext,
                         DataContextItem = null,
                         EventName = CreateChildContextEvent,
-                        Existing = null,
+                        Existing = internalContext.CreateChildContext(name, hideParentContext),
                         Policies = null,
                         RecoveryStack = null
                     };

@@ -109,8 +109,13 @@ namespace CommonComponents.Shared
 		/// </remarks>
 		public void Remove(Type policyInterface)
 		{
-			// Mutates the live dictionary in place without the lock, unlike Add and Acquire.
-			this.policyLists.Remove(policyInterface);
+			lock (this.lockObject)
+			{
+				var newLists = this.ClonePolicies();
+				newLists.Remove(policyInterface);
+
+				this.SwapPolicies(newLists);
+			}
 		}
 
 		/// <summary>
@@ -306,7 +311,10 @@ namespace CommonComponents.Shared
 		public void Clear()
 		{
 			// Swaps in a new empty dictionary, so enumerators over the old one keep working.
-			this.SwapPolicies(new Dictionary<Type, IPolicyList>());
+			lock (this.lockObject)
+			{
+				this.SwapPolicies(new Dictionary<Type, IPolicyList>());
+			}
 		}
 
 		/// <summary>

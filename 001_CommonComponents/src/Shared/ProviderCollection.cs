@@ -133,10 +133,11 @@ namespace CommonComponents.Shared
             var result = new List<KeyValuePair<string, TProvider>>();
 
             foreach (var container in clone) {
-                // A container waiting for removal is removed here, but its pair is still built and
-                // passed to the predicate below, so it can still appear in the result.
+                // A container waiting for removal is removed here and skipped, so the predicate
+                // never sees it.
                 if (container.Value.WaitRemove) {
                     Remove(container.Key);
+                    continue;
                 }
 
                 var pair = new KeyValuePair<string, TProvider>(container.Key, (TProvider) container.Value.Provider);

@@ -226,9 +226,10 @@ namespace CommonComponents.Shared
         /// <returns>Results.</returns>
         public override object Resolve(Type serviceType)
 	    {
-	        // Resolve passes straight through to the wrapped collection without applying the
-	        // filter.
-	        return ServiceCollection.Resolve(serviceType);
+	        if (serviceFilter(serviceType))
+	            return ServiceCollection.Resolve(serviceType);
+	        // A blocked type throws the InvalidOperationException of a service that is not found.
+	        throw new InvalidOperationException(string.Format(FilterProtectionExceptionMessage, serviceType));
 	    }
 
         /// <summary>Resolves the <see cref="System.Object"/> with the specified type.</summary>
@@ -236,7 +237,9 @@ namespace CommonComponents.Shared
         /// <returns>Results.</returns>
 	    public override TService Resolve<TService>()
 	    {
-	        return ServiceCollection.Resolve<TService>();
+	        if (serviceFilter(typeof(TService)))
+	            return ServiceCollection.Resolve<TService>();
+	        throw new InvalidOperationException(string.Format(FilterProtectionExceptionMessage, typeof(TService)));
 	    }
 
         /// <summary>

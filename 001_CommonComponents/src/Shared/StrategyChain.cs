@@ -128,8 +128,8 @@ namespace CommonComponents.Shared
 
         public void Add(IStrategy item)
         {
-            // Duplicates are rejected by reference or Equals match. The check runs before the
-            // lock, so two threads adding the same item at once can both get past it.
+            // Duplicates are rejected by reference or Equals match. The check is repeated under
+            // the lock, because another thread may add the same item in between.
             if (this.Contains(item))
                 throw new ArgumentException("item");
 
@@ -141,6 +141,8 @@ namespace CommonComponents.Shared
                 //copy List<> in lock(lockObject) to preclude conflict with foreign reads
 
                 List<IStrategy> newStrategies = this.CloneStrategies();
+                if (newStrategies.Contains(item))
+                    throw new ArgumentException("item");
                 newStrategies.Add(item);
                 this.SwapStrategies(newStrategies);
             }
@@ -148,9 +150,10 @@ namespace CommonComponents.Shared
 
         public void Clear()
         {
-            // Swaps without taking the lock, so an update already in progress can put back its
-            // copy of the old items.
-            this.SwapStrategies(new List<IStrategy>());
+            lock (lockObject)
+            {
+                this.SwapStrategies(new List<IStrategy>());
+            }
         }
 
         public bool Contains(IStrategy item)
@@ -160,10 +163,11 @@ namespace CommonComponents.Shared
 
         public void CopyTo(IStrategy[] array, int arrayIndex)
         {
-            // Throws if array is too short from arrayIndex on. The list is read again on each
-            // step, so a concurrent swap can mix contents.
-            for (int i = 0; i < strategies.Count; i++)
-                array[arrayIndex + i] = strategies[i];
+            // Throws if array is too short from arrayIndex on. The list current at the call is
+            // copied, so a concurrent swap cannot mix contents.
+            var current = strategies;
+            for (int i = 0; i < current.Count; i++)
+                array[arrayIndex + i] = current[i];
         }
 
         public int Count

@@ -39,13 +39,14 @@ namespace CommonComponents.Shared
 			// itself.
 			bool isWeakRefProvider = pProvider.GetType().IsDefined(typeof(WeakReferenceProviderAttribute), false);
 
+			weakReference = null;
 			if (isWeakRefProvider)
 				weakReference = new WeakReference(pProvider);
 			else
 				provider = pProvider;
 
-			// Saving again does not clear the field used by the earlier save; once a weak
-			// reference is set, RestoreProvider keeps preferring it.
+			// Saving again drops an earlier weak reference, so RestoreProvider returns the
+			// provider saved last.
 			IsKeepProvider = true;
 		}
 
