@@ -18,11 +18,12 @@ namespace Nabivalka.Import.KLADR
         /// <returns>true - подключение успешно</returns>
         public bool OpenConnection(string dbpath)
         {
-            // Returns false on any connection error without reporting the reason.
+            // Returns false on any connection error without reporting the reason, and while the
+            // earlier connection is still open.
+            if (con != null && con.State == ConnectionState.Open)
+                return false;
             con =
                 new OleDbConnection(string.Format("Provider=Microsoft.Jet.OLEDB.4.0;Data Source={0}", dbpath));
-            if (con.State == ConnectionState.Open)
-                return false;
 
             try
             {

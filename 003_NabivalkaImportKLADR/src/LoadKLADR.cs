@@ -76,9 +76,9 @@ namespace Nabivalka.Import.KLADR
             error = "";
 
             _ignoreLevel = ignorelevel;
-            // An empty list means all regions. A null reglist is not equal to "", so Split throws
-            // before the transaction starts.
-            _regions = reglist != "" ? reglist.Split(';') : null;
+            // An empty list means all regions; empty entries are skipped. A null reglist is not
+            // equal to "", so Split throws before the transaction starts.
+            _regions = reglist != "" ? reglist.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries) : null;
 
             _kladrres.Clear();
             _streetres.Clear();
@@ -133,15 +133,15 @@ namespace Nabivalka.Import.KLADR
 
             var kladr = new KladrType();
 
-            // The deletes run inside the transaction, so they are undone together with a failed
-            // load.
-            ClearTable(_con, _trans, "RG");
-            ClearTable(_con, _trans, "DS");
-            ClearTable(_con, _trans, "CT");
-            ClearTable(_con, _trans, "CN");
-
             try
             {
+                // The deletes run inside the transaction, so they are undone together with a failed
+                // load.
+                ClearTable(_con, _trans, "RG");
+                ClearTable(_con, _trans, "DS");
+                ClearTable(_con, _trans, "CT");
+                ClearTable(_con, _trans, "CN");
+
                 var dr = new DbfRecord(dbf.Header);
                 var step = GetStep(Convert.ToInt32(dbf.Header.RecordCount));
 
@@ -245,10 +245,10 @@ namespace Nabivalka.Import.KLADR
 
             var street = new KladrType();
 
-            ClearTable(_con, _trans, "ST");
-
             try
             {
+                ClearTable(_con, _trans, "ST");
+
                 var dr = new DbfRecord(dbf.Header);
 
                 var step = GetStep(Convert.ToInt32(dbf.Header.RecordCount));
@@ -312,10 +312,10 @@ namespace Nabivalka.Import.KLADR
 
             var socr = new SocrType();
 
-            ClearTable(_con, _trans, "TABBR");
-
             try
             {
+                ClearTable(_con, _trans, "TABBR");
+
                 var dr = new DbfRecord(dbf.Header);
                 var step = GetStep(Convert.ToInt32(dbf.Header.RecordCount));
 
