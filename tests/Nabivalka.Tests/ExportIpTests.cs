@@ -76,6 +76,8 @@ public partial class ExportTests
         Assert.Equal(new[] { "1", null }, At(ExportedDocument(changes, code), ".@ЗаявПредст", ".@РегНомОш"));
         Assert.Equal(new[] { "2", "304710000000099" }, At(ExportedDocument(correction, code), ".@ЗаявПредст", ".@РегНомОш"));
         Assert.Equal("Заявление " + code + " не выгружено:" + Environment.NewLine + "ОГРН введён с ошибкой" + Environment.NewLine, Export(wrong, code));
+        doc.IP[0].GosReg.Clear();
+        Assert.Equal("1", At(ExportedDocument(Store(doc), code), ".@ЗаявПредст")[0]);
     }
 
     [Fact]

@@ -154,6 +154,55 @@ public class ExportUlTests : IDisposable
         AssertApplicant(d);
     }
 
+    // A Russian management company needs no foreign entity; a director without a person is reported.
+    [Fact]
+    public void P17001ManagementCompanyAndDirectorWithoutPerson()
+    {
+        var doc = Document(2, ul => ul.Dolgn.Add(With(new RecordDolgn(), g => { g.IdVidObj.Value = 101; g.RULObj.Add(Rul(0)); })));
+        Assert.Equal("АО \"Преемник\"", Value(Export(doc, "P17001"), "СвЮЛ/СвУпрОрг/@НаимЮЛПолн"));
+
+        doc.UL[0].Dolgn.Add(With(new RecordDolgn(), g => { g.IdVidObj.Value = 103; g.Dolgn.Value = "Директор"; }));
+        Assert.Equal("Заявление P17001 не выгружено:" + Environment.NewLine + "Отсутствует адрес ФЛ, имеющем право без доверенности действовать от имени ЮЛ" + Environment.NewLine, db.Export(db.Store(doc), "P17001"));
+    }
+
+    // An applicant entered without any address is reported where the form needs it, exported without it in 11001.
+    [Fact]
+    public void ApplicantWithoutAddress()
+    {
+        Func<int, string, string> export = (vid, code) => db.Export(db.Store(Document(vid, ul => ul.GOtpr[0].FLObj[0].AdrObj.Clear())), code);
+
+        Assert.Equal("Заявление P14001 не выгружено:" + Environment.NewLine + "Ошибка выгрузки - отсутствует адрес ФЛ - заявителя." + Environment.NewLine, export(2, "P14001"));
+        Assert.Equal("Заявление P17001 не выгружено:" + Environment.NewLine + "Отсутствует адрес ФЛ - заявителя" + Environment.NewLine, export(2, "P17001"));
+        AssertApplicant(Xml(export(22, "P11001")).Element("Документ"));
+    }
+
+    // Founders apply for 11001; one entered without a person does not stop the others.
+    [Fact]
+    public void P11001FounderWithoutPerson()
+    {
+        XElement d = Export(Document(3, ul => ul.GOtpr.Add(With(new RecordGOtpr(), g => { g.Num.Value = 2; g.IdVidOtpr.Value = 3; }))), "P11001");
+        Assert.Equal("Иванов", Value(d, "Заявитель/СведЗаяв/СвФЛЗаяв/ФИО/@Фамилия"));
+    }
+
+    // A capital entered without its amount is exported without it.
+    [Theory]
+    [InlineData("P13001")]
+    [InlineData("P14001")]
+    public void CapitalWithoutAmount(string code) =>
+        Assert.Equal("1", Value(Export(Document(2, ul => ul.Capital.Add(With(new RecordCapital(), c => { c.IdVidKap.Value = 1; c.Idvidizm.Value = 1; }))), code), "СвУстКап/@КодВидКап"));
+
+    // The manager of an inherited share belongs to the participant its NumUchr names.
+    [Fact]
+    public void P14001InheritedShareManager()
+    {
+        XElement d = Export(Document(2, ul =>
+        {
+            ul.Uchr.Add(Uchr(1, 3, 1, u => u.FLObj.Add(Person("770100000044", "Сидоров", "Сидор"))));
+            ul.UchrUpr.Add(With(new RecordUchrUpr(), m => { m.Num.Value = 7; m.NumUchr.Value = 1; m.IdVidObj.Value = 603; m.IdStatus.Value = 1; m.FLObj.Add(Person("770100000055", "Петров", "Пётр")); }));
+        }), "P14001");
+        Assert.Equal("Петров", Value(d, "УчастФЛ/СвЛицУпрДоляН/СвФЛ/ФИО/@Фамилия"));
+    }
+
     static RecordUchr Uchr(int num, int vid, int status, Action<RecordUchr> fill) => With(new RecordUchr(), u => { u.Num.Value = num; u.IdVidObj.Value = vid; u.IdStatus.Value = status; fill(u); });
 
     static void Before(RecordRUL rul, string inn) { rul.INN.Value = inn; rul.OGRN.Value = "10277000" + inn.Substring(5); rul.NameP.Value = "АО " + inn; }

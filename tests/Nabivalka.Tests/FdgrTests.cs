@@ -24,6 +24,9 @@ public class FdgrTests
         Assert.Equal(new[] { "Регион", "Улица", "Дом" }, x.Elements().Select(e => e.Name.LocalName));
         Assert.Equal("Тверская", (string)x.Element("Улица").Attribute("НаименУлица"));
         Assert.True(string.IsNullOrWhiteSpace(Address().Check("АдрМЖРФ")));
+        var a = Address();
+        a.Attributes["Индекс"].Value = "";
+        Assert.Equal("77", (string)a.ToXML().Element("Регион").Attribute("КодРегион"));
     }
 
     [Fact]

@@ -493,9 +493,9 @@ namespace Common_RO_R {
                 this.Должн = dl.Dolgn.Value;
             else
                 err = err + "Не указана должность ФЛ, имеющего право без доверенности действовать от имени ЮЛ" + Environment.NewLine;
-            if ((dl.FLObj[0].ContactObj.Count() > 0 && (!dl.FLObj[0].ContactObj[0].Contact.Telefon.IsEmpty())))
+            if ((dl.FLObj.Count() > 0 && dl.FLObj[0].ContactObj.Count() > 0 && (!dl.FLObj[0].ContactObj[0].Contact.Telefon.IsEmpty())))
                 this.НомТел = dl.FLObj[0].ContactObj[0].Contact.Telefon.Value;
-            if (dl.FLObj[0].AdrObj.Count() > 0)
+            if (dl.FLObj.Count() > 0 && dl.FLObj[0].AdrObj.Count() > 0)
             {
                 if (!dl.FLObj[0].AdrObj[0].IsEmptyOrDefault())
                 {
@@ -602,7 +602,7 @@ namespace Common_RO_R {
                     }
                 }
             }
-            else
+            else if (dl.RULObj.Count() == 0)
                 err = err + "Ошибка выгрузки сведений об управляющей организации" + Environment.NewLine; 
             
         }

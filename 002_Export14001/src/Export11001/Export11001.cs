@@ -22,7 +22,7 @@ namespace Export11001 {
         
         private ФайлДокументСвЗАТО свЗАТОField;
         public ФайлДокумент() {
-            this.датаДокField = System.DateTime.Now.ToShortDateString();
+            this.датаДокField = System.DateTime.Now.ToString("dd.MM.yyyy");
         }
 
         public void Fill(ref Gnivc.Ais3.Csr.CsrObjects.CSRObjectGVxod csrObj, ref string errMes)
@@ -89,20 +89,18 @@ namespace Export11001 {
                          {
                              if (csrObj.UL[0].GOtpr[j].FLObj.Count() > 0)
                              {
-                                 if (csrObj.UL[0].GOtpr[j].FLObj[0].AdrObj.Count() > 0)
+                                 if (csrObj.UL[0].GOtpr[j].FLObj[0].AdrObj.Count() > 0 &&
+                                    !csrObj.UL[0].GOtpr[j].FLObj[0].AdrObj[0].IsEmptyOrDefault())
                                  {
-                                     if (!csrObj.UL[0].GOtpr[j].FLObj[0].AdrObj[0].IsEmptyOrDefault())
-                                     {
-                                         Заявитель[j].СведЗаяв.СвФЛЗаяв.
-                                             Fill(ref csrObj.UL[0].GOtpr[j].FLObj[0].FL,
-                                             ref errMes, csrObj.UL[0].GOtpr[j].FLObj[0].AdrObj[0]);
-                                     }
-                                     else
-                                     {
-                                         Заявитель[j].СведЗаяв.СвФЛЗаяв.
-                                             Fill(ref csrObj.UL[0].GOtpr[j].FLObj[0].FL,
-                                             ref errMes, null);
-                                     }
+                                     Заявитель[j].СведЗаяв.СвФЛЗаяв.
+                                         Fill(ref csrObj.UL[0].GOtpr[j].FLObj[0].FL,
+                                         ref errMes, csrObj.UL[0].GOtpr[j].FLObj[0].AdrObj[0]);
+                                 }
+                                 else
+                                 {
+                                     Заявитель[j].СведЗаяв.СвФЛЗаяв.
+                                         Fill(ref csrObj.UL[0].GOtpr[j].FLObj[0].FL,
+                                         ref errMes, null);
                                  }
 
                                  if (csrObj.UL[0].GOtpr[j].FLObj[0].ContactObj.Count() > 0 &&
@@ -133,7 +131,7 @@ namespace Export11001 {
 
                                  if (csrObj.UL[0].GOtpr.
                                      Where(r =>
-                                         r.IdVidOtpr.Value == 3 && r.FLObj != null &&
+                                         r.IdVidOtpr.Value == 3 && r.FLObj != null && r.FLObj.Count() > 0 &&
                                          r.FLObj[0].FL.FamFL.Value.Trim() == f &&
                                          r.FLObj[0].FL.NameFL.Value.Trim() == im &&
                                          r.FLObj[0].FL.OtchFL.Value.Trim() == o).Count() > 1)

@@ -214,8 +214,13 @@ namespace Export11001 {
 					НаимЮЛСокр = csrObj.UL[0].NameUL[0].NameC.Value;
 				}
 			}
-			АдрМНЮЛ = new Common_RO_R.АдрРФТипР();
-			АдрМНЮЛ.Fill(ref csrObj.UL[0].Adr[0].Adr, ref errMes);
+			if (csrObj.UL[0].Adr.Count > 0) {
+				АдрМНЮЛ = new Common_RO_R.АдрРФТипР();
+				АдрМНЮЛ.Fill(ref csrObj.UL[0].Adr[0].Adr, ref errMes);
+			}
+			else {
+				errMes += @"Не введен адрес ЮЛ" + Environment.NewLine;
+			}
 
 			КодОКВЭД = new Common_RO_R.СвОКВЭДТип();
 			КодОКВЭД.Fill(csrObj, ref errMes);
@@ -433,7 +438,10 @@ namespace Export11001 {
 				СвКФХ = new Common_RO_R.ФайлДокументСвЮЛСвКФХ[csrObj.UL[0].Preem.Count()];
 				for(int i = 0; i < csrObj.UL[0].Preem.Count(); i++) {
 					СвКФХ[i] = new Common_RO_R.ФайлДокументСвЮЛСвКФХ();
-					СвКФХ[i].Fill(ref csrObj.UL[0].Preem[i].FLObj[0].FL, ref errMes);
+					if (csrObj.UL[0].Preem[i].FLObj.Count() > 0)
+						СвКФХ[i].Fill(ref csrObj.UL[0].Preem[i].FLObj[0].FL, ref errMes);
+					else
+						errMes += @"Нет данных о главе КФХ" + Environment.NewLine;
 				}
 			}
 		}

@@ -190,7 +190,7 @@ namespace Export12001
 
         #region interpretations
         public ФайлДокумент() {
-            датаДокField = DateTime.Now.ToShortDateString();
+            датаДокField = DateTime.Now.ToString("dd.MM.yyyy");
         }
 
         #region public void Fill(ref CSRObjectGVxod csrObj, ref string errMes)

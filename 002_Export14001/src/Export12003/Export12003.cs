@@ -86,7 +86,7 @@ namespace Export12003
         private string датаДокField;
         
         public ФайлДокумент() {
-            this.датаДокField = System.DateTime.Now.ToShortDateString();
+            this.датаДокField = System.DateTime.Now.ToString("dd.MM.yyyy");
         }
         
         [System.Xml.Serialization.XmlElementAttribute("СвРеоргЮЛ")]

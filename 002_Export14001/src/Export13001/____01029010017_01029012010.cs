@@ -209,7 +209,7 @@ namespace Export13001 {
         }
         
         public ФайлДокумент() {
-            this.датаДокField = System.DateTime.Now.ToShortDateString();
+            this.датаДокField = System.DateTime.Now.ToString("dd.MM.yyyy");
         }
         
         public void Fill(ref Gnivc.Ais3.Csr.CsrObjects.CSRObjectGVxod csrObj, ref string errMes) {
@@ -267,7 +267,8 @@ namespace Export13001 {
                         errMes = errMes + "Не выбран вид изменения уставного капитала" + System.Environment.NewLine;
                         break;
                 }
-                this.СвУстКап.Размер = ((decimal)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].Summa.Value.Value));
+                if (((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].Summa.Value.HasValue)
+                    this.СвУстКап.Размер = ((decimal)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].Summa.Value.Value));
                 if (((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].Idvidizm.Value == 2) {
                     this.СвУстКап.ПублРешУмУК = new ФайлДокументСвУстКапПублРешУмУК();
                     this.СвУстКап.ДатаРешУмУК = ((object)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].DtResh)).ToString();

@@ -161,13 +161,11 @@ namespace Export14001 {
             //ФЛ-заявитель
             сведЗаявField.СвФЛЗаяв = new Common_RO_R.СвФЛТип();
             if (otpr.FLObj.Count() > 0)  {
-                if (otpr.FLObj[0].AdrObj.Count() > 0) {
-                    if (!otpr.FLObj[0].AdrObj[0].IsEmptyOrDefault()) {
-                        сведЗаявField.СвФЛЗаяв.Fill(ref otpr.FLObj[0].FL, ref errMes, otpr.FLObj[0].AdrObj[0]);
-                    }
-                    else {
-                        errMes += "Ошибка выгрузки - отсутствует адрес ФЛ - заявителя." + System.Environment.NewLine;
-                    }
+                if (otpr.FLObj[0].AdrObj.Count() > 0 && !otpr.FLObj[0].AdrObj[0].IsEmptyOrDefault()) {
+                    сведЗаявField.СвФЛЗаяв.Fill(ref otpr.FLObj[0].FL, ref errMes, otpr.FLObj[0].AdrObj[0]);
+                }
+                else {
+                    errMes += "Ошибка выгрузки - отсутствует адрес ФЛ - заявителя." + System.Environment.NewLine;
                 }
                 //контакт инфа
                 if (otpr.FLObj[0].ContactObj.Count() > 0 && !otpr.FLObj[0].ContactObj[0].Contact.IsEmptyOrDefault()) {

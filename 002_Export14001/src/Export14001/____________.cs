@@ -57,7 +57,7 @@ namespace Export14001 {
         private string гРНЗапОшField;
 
         public ФайлДокумент() {
-            this.датаДокField = DateTime.Now.ToShortDateString();
+            this.датаДокField = DateTime.Now.ToString("dd.MM.yyyy");
         }
 
         public void Fill(ref CSRObjectGVxod csrObj, ref string errMes) {
@@ -240,7 +240,7 @@ namespace Export14001 {
                         }
 
                         List<RecordUchrUpr> uprList = new List<RecordUchrUpr>();
-                        uprList.AddRange(ul.UchrUpr.Where(r => r.Num.Value == listD[i].Num.Value && r.IdVidObj.Value == 603));
+                        uprList.AddRange(ul.UchrUpr.Where(r => r.NumUchr.Value == listD[i].Num.Value && r.IdVidObj.Value == 603));
                         if (uprList.Count() > 0 && !uprList[0].IsEmptyOrDefault()) {
                             УчастФЛ[i].СвЛицУпрДоляН = new ФайлДокументУчастФЛСвЛицУпрДоляН[uprList.Count()];
                             for (int j = 0; j < uprList.Count(); j++) {
@@ -818,7 +818,8 @@ namespace Export14001 {
                         errMes += "Статус собственной доли капитала не опознан" + Environment.NewLine;
                         break;
                 }
-                СвУстКап.Размер = (decimal)ul.Capital[0].Summa.Value.Value;
+                if (ul.Capital[0].Summa.Value.HasValue)
+                    СвУстКап.Размер = (decimal)ul.Capital[0].Summa.Value.Value;
             }
 
             Заявитель = new ФайлДокументЗаявитель[csrObj.UL[0].GOtpr.Count];

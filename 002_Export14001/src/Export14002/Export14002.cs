@@ -86,7 +86,7 @@ namespace Export14002
         private string датаДокField;
         
         public ФайлДокумент() {
-            this.датаДокField = System.DateTime.Now.ToShortDateString();
+            this.датаДокField = System.DateTime.Now.ToString("dd.MM.yyyy");
         }
         
         public Common_RO_R.СвЮЛТип СвЮЛ {

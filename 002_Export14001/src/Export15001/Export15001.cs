@@ -90,7 +90,7 @@ namespace Export15001
         private string датаДокField;
         
         public ФайлДокумент() {
-            this.датаДокField = System.DateTime.Now.ToShortDateString();
+            this.датаДокField = System.DateTime.Now.ToString("dd.MM.yyyy");
         }
         
         public Common_RO_R.СвЮЛТип СвЮЛ {

@@ -27,7 +27,7 @@ namespace Export16003
         private string датаДокField;
         
         public ФайлДокумент() {
-            this.датаДокField = System.DateTime.Now.ToShortDateString();
+            this.датаДокField = System.DateTime.Now.ToString("dd.MM.yyyy");
         }
         
         public ФайлДокументСвЮЛ СвЮЛ {

@@ -169,7 +169,7 @@ namespace Export17001
 
         public ФайлДокумент()
         {
-            this.датаДокField = System.DateTime.Now.ToShortDateString();
+            this.датаДокField = System.DateTime.Now.ToString("dd.MM.yyyy");
         }
 
         public void Fill(ref Gnivc.Ais3.Csr.CsrObjects.CSRObjectGVxod csrObj, ref string errMes)
@@ -236,16 +236,13 @@ namespace Export17001
 
                 if (csrObj.UL[0].GOtpr[0].FLObj.Count() > 0)
                 {
-                    if (csrObj.UL[0].GOtpr[0].FLObj[0].AdrObj.Count() > 0)
+                    if (csrObj.UL[0].GOtpr[0].FLObj[0].AdrObj.Count() > 0 && !csrObj.UL[0].GOtpr[0].FLObj[0].AdrObj[0].IsEmptyOrDefault())
                     {
-                        if (!csrObj.UL[0].GOtpr[0].FLObj[0].AdrObj[0].IsEmptyOrDefault())
-                        {
-                            this.заявительField.СведЗаяв.СвФЛЗаяв.Fill(ref csrObj.UL[0].GOtpr[0].FLObj[0].FL, ref errMes, csrObj.UL[0].GOtpr[0].FLObj[0].AdrObj[0]);
-                        }
-                        else
-                        {
-                            errMes += "Отсутствует адрес ФЛ - заявителя" + System.Environment.NewLine;
-                        }
+                        this.заявительField.СведЗаяв.СвФЛЗаяв.Fill(ref csrObj.UL[0].GOtpr[0].FLObj[0].FL, ref errMes, csrObj.UL[0].GOtpr[0].FLObj[0].AdrObj[0]);
+                    }
+                    else
+                    {
+                        errMes += "Отсутствует адрес ФЛ - заявителя" + System.Environment.NewLine;
                     }
                     if (csrObj.UL[0].GOtpr[0].FLObj[0].ContactObj.Count() > 0)
                     {

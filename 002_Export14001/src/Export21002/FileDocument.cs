@@ -159,7 +159,7 @@ namespace Export21002 {
         }
         
         public ФайлДокумент() {
-            this.датаДокField = System.DateTime.Now.ToShortDateString();
+            this.датаДокField = System.DateTime.Now.ToString("dd.MM.yyyy");
         }
         
         public void Fill(ref CSRObjectGVxod csrObj, ref string errMes)

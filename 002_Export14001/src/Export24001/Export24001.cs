@@ -324,13 +324,13 @@ namespace Export24001
         /// </summary>
         public ФайлДокумент()
         {
-            this.датаДокField = System.DateTime.Now.ToShortDateString();
+            this.датаДокField = System.DateTime.Now.ToString("dd.MM.yyyy");
         }
 
 
         public void Fill(ref CSRObjectGVxod csrObj, ref string errMes)
         {
-            if (csrObj.IP[0].GosReg[0].IdZap.Value.ToString() != "0")
+            if (csrObj.IP[0].GosReg.Count > 0 && csrObj.IP[0].GosReg[0].IdZap.Value.ToString() != "0")
             {
                 if (csrObj.IP[0].GosReg[0].IdZap.Value.ToString().Length == 15)
                 {

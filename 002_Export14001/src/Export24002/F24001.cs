@@ -252,11 +252,11 @@ namespace Export24002 {
         }
 
         public ФайлДокумент() {
-            this.датаДокField = System.DateTime.Now.ToShortDateString();
+            this.датаДокField = System.DateTime.Now.ToString("dd.MM.yyyy");
         }
 
         public void Fill(ref CsrObjects.CSRObjectGVxod csrObj, ref string errMes) {
-            if (((CsrObjects.RecordGosReg)csrObj.IP[0].GosReg[0]).IdZap.Value.ToString() != "0") {
+            if (csrObj.IP[0].GosReg.Count > 0 && ((CsrObjects.RecordGosReg)csrObj.IP[0].GosReg[0]).IdZap.Value.ToString() != "0") {
                 if (((CsrObjects.RecordGosReg)csrObj.IP[0].GosReg[0]).IdZap.Value.ToString().Length == 15) {
                     РегНомОш = ((CsrObjects.RecordGosReg)csrObj.IP[0].GosReg[0]).IdZap.Value.ToString();
                     ЗаявПредст = ФайлДокументЗаявПредст.Item2;

@@ -24,7 +24,7 @@ namespace Export26001 {
         private string датаДокField;
 
         public ФайлДокумент() {
-            this.датаДокField = System.DateTime.Now.ToShortDateString();
+            this.датаДокField = System.DateTime.Now.ToString("dd.MM.yyyy");
         }
 
         public void Fill(ref Gnivc.Ais3.Csr.CsrObjects.CSRObjectGVxod csrObj,

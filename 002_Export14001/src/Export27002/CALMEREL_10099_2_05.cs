@@ -122,7 +122,7 @@ namespace Export27002
 
         public ФайлДокумент()
         {
-            this.датаДокField = DateTime.Now.ToShortDateString();
+            this.датаДокField = DateTime.Now.ToString("dd.MM.yyyy");
         }
 
         public void Fill(ref Gnivc.Ais3.Csr.CsrObjects.CSRObjectGVxod csrObj, ref string errMes)

@@ -253,8 +253,8 @@ namespace Nabivalka
         //     ИСТИНА, в случае успешного выполнения. bool
         public override bool LoadAll(bool force=false)
         {
-            // Once everything has been loaded, later calls return true without querying again.
-            if (IsLoadedAll)
+            // Once everything has been loaded, later calls return true without querying again, unless forced.
+            if (IsLoadedAll && !force)
                 return true;
            
             // Without a key field name there is nothing to order by or to look records up with, so
