@@ -184,12 +184,13 @@ public class ExportUlTests : IDisposable
         Assert.Equal("Иванов", Value(d, "Заявитель/СведЗаяв/СвФЛЗаяв/ФИО/@Фамилия"));
     }
 
-    // A capital entered without its amount is exported without it.
+    // A capital entered without its amount is reported.
     [Theory]
     [InlineData("P13001")]
     [InlineData("P14001")]
     public void CapitalWithoutAmount(string code) =>
-        Assert.Equal("1", Value(Export(Document(2, ul => ul.Capital.Add(With(new RecordCapital(), c => { c.IdVidKap.Value = 1; c.Idvidizm.Value = 1; }))), code), "СвУстКап/@КодВидКап"));
+        Assert.Equal("Заявление " + code + " не выгружено:" + Environment.NewLine + "Не указан размер капитала" + Environment.NewLine,
+            db.Export(db.Store(Document(2, ul => ul.Capital.Add(With(new RecordCapital(), c => { c.IdVidKap.Value = 1; c.Idvidizm.Value = 1; })))), code));
 
     // The manager of an inherited share belongs to the participant its NumUchr names.
     [Fact]

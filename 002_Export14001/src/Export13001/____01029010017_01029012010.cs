@@ -269,6 +269,8 @@ namespace Export13001 {
                 }
                 if (((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].Summa.Value.HasValue)
                     this.СвУстКап.Размер = ((decimal)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].Summa.Value.Value));
+                else
+                    errMes = errMes + "Не указан размер капитала" + System.Environment.NewLine;
                 if (((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].Idvidizm.Value == 2) {
                     this.СвУстКап.ПублРешУмУК = new ФайлДокументСвУстКапПублРешУмУК();
                     this.СвУстКап.ДатаРешУмУК = ((object)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].DtResh)).ToString();

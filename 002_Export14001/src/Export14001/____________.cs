@@ -820,6 +820,8 @@ namespace Export14001 {
                 }
                 if (ul.Capital[0].Summa.Value.HasValue)
                     СвУстКап.Размер = (decimal)ul.Capital[0].Summa.Value.Value;
+                else
+                    errMes += "Не указан размер капитала" + Environment.NewLine;
             }
 
             Заявитель = new ФайлДокументЗаявитель[csrObj.UL[0].GOtpr.Count];
