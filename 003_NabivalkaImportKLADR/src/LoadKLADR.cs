@@ -696,10 +696,9 @@ namespace Nabivalka.Import.KLADR
         {
             // Takes the string's CP866 bytes and reads them as CP1251; characters that CP866
             // cannot map become '?' first.
-            var utffrom = Encoding.GetEncoding(866).GetBytes(ascii);
-            var utfto = Encoding.GetEncoding(1251).GetString(utffrom);
+            var bytes = Encoding.GetEncoding(866).GetBytes(ascii);
 
-            return utfto;
+            return Encoding.GetEncoding(1251).GetString(bytes);
         }
 
         /// <summary>
@@ -750,7 +749,7 @@ namespace Nabivalka.Import.KLADR
         /// <returns>true, если файл в кодировке ANSI, false - если файл в иной кодировке</returns>
         private bool IsAnsiDbf(string dbf)
         {
-            var codepage = Convert.ToInt32(GetDbfCodepage(dbf));
+            var codepage = GetDbfCodepage(dbf);
             // Any header byte other than 201 counts as not ANSI.
             return codepage == 201;
         }
