@@ -226,8 +226,8 @@ namespace Nabivalka
             OleDbDataReader dr = comm.ExecuteReader();
             if (dr.Read())
             {
-                    Record record1 = (Record)this.Dictionary.Insert(index-1);
-                    if (!((Record)record1).GetRecordFromDB((IDataReader)dr))
+                    Record record = this.Dictionary.Insert(index-1);
+                    if (!record.GetRecordFromDB(dr))
                     {
                         dr.Close();
                         return -1;
@@ -269,7 +269,7 @@ namespace Nabivalka
                 string order = record.KeyField.Description.Name;
                 // The key comes first in the order, then every OrderInList field except the key
                 // itself, so the key is never listed twice.
-                foreach (CSRField csrField in (record).Fields.Where(c => (c.Description.Flags & (uint)DescriptionFlagsMask.OrderInList) > 0))
+                foreach (CSRField csrField in record.Fields.Where(c => (c.Description.Flags & (uint)DescriptionFlagsMask.OrderInList) > 0))
                     if (csrField.ObjName != this.DictDeskr.KeyFieldName)
                         order = order + " , [" + csrField.Description.Name + "]";
 
@@ -282,8 +282,8 @@ namespace Nabivalka
             OleDbDataReader dr = comm.ExecuteReader();
             while (dr.Read())
             {
-                    Record rec = ((Record)this.Dictionary.Append());
-                    if (!(rec).GetRecordFromDB( dr))
+                    Record rec = this.Dictionary.Append();
+                    if (!rec.GetRecordFromDB( dr))
                     {
                         dr.Close();
                         return false;
@@ -293,7 +293,7 @@ namespace Nabivalka
             comm.Dispose();
 
             // An empty table counts as a failed load.
-            return (this.Dictionary).RecordCount() > 0;
+            return this.Dictionary.RecordCount() > 0;
 
         }
 
@@ -315,7 +315,7 @@ namespace Nabivalka
 
             OleDbCommand comm = new OleDbCommand() { CommandTimeout = 1000, CommandText = querystring, Connection = connection };
             // A null filter is sent as an empty string. The caller supplies any LIKE wildcards.
-            comm.Parameters.AddWithValue("@filter", (object)filter ?? string.Empty);
+            comm.Parameters.AddWithValue("@filter", filter ?? string.Empty);
 
             OleDbDataReader dr = comm.ExecuteReader();
             while (dr.Read())
