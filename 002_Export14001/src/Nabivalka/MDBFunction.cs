@@ -118,40 +118,38 @@ namespace Nabivalka
 
         public static string GetMDBQueryString(ICSRDict dictionary)
         {
-            Record arg = ((ITable)dictionary).CreateRecord();
+            Record sample = ((ITable)dictionary).CreateRecord();
             
             string dictName = ((Description)((ITable)dictionary).GetDescription()).Name;             
 
             string text = "";
-            foreach (CSRField csrField in arg.Fields)
+            foreach (CSRField csrField in sample.Fields)
             {
                 string fieldname = csrField.Description.Name;
                 // Fields with an empty name are left out of the select list.
                 if (fieldname != "")
                 {
-                    string n = fieldname;
-                  
-                    string n2 = n;
+                    string alias = fieldname;
                     // A dotted name becomes its own alias with dots replaced by underscores, for
                     // example "a.b as a_b". Any other name gets the dictionary name as a prefix,
                     // for example "code" in dictionary "Spr" gives "code as Sprcode".
-                    if (n.Contains("."))
+                    if (fieldname.Contains("."))
                     {
-                        n2 = n.Replace('.', '_');
+                        alias = fieldname.Replace('.', '_');
                     }
                     else
                     {
-                        n2 = dictName + n.Replace('.', '_');
+                        alias = dictName + fieldname.Replace('.', '_');
                     }
                     if (text != "")
                         text += ',';
-                    if (n2 != n)
-                        text = text + n + " as " + n2;
+                    if (alias != fieldname)
+                        text = text + fieldname + " as " + alias;
                     else
-                        text = text + n + " as " + n;
+                        text = text + fieldname + " as " + fieldname;
                 }
             }
-            text = "select " + text + " from " + arg.Description.Name;
+            text = "select " + text + " from " + sample.Description.Name;
             return text;
 
         }
