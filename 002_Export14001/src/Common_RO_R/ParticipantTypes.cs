@@ -296,11 +296,11 @@ namespace Common_RO_R {
         }
         #region Interpretor
         public void Fill(RecordUchrZalogDolya zd, ref string err) {
-            bool notnotary = false;
+            bool pledgeeIsFL = false;
             if (!zd.Srok.IsEmpty())
                 СрокОбрем = zd.Srok.Value;
             if ((zd.FLObj.Count() > 0) && (!zd.FLObj[0].IsEmptyOrDefault())) {//если залогодержателем выступает ФЛ
-                notnotary = true;
+                pledgeeIsFL = true;
                 var fl = new СвФЛТип();
                 if (zd.FLObj[0].AdrObj.Count() > 0 && !zd.FLObj[0].AdrObj[0].IsEmptyOrDefault()) {
                     fl.Fill(ref zd.FLObj[0].FL, ref err, zd.FLObj[0].AdrObj[0]);
@@ -310,14 +310,14 @@ namespace Common_RO_R {
                     err += "Ошибка выгрузки - отсутствует адрес ФЛ залогодержателя.\r\n";
                 }
             }
-            if ((!notnotary) && (zd.RULObj.Count() > 0) && (!zd.RULObj[0].IsEmptyOrDefault())) {//если залогодержателем выступает РЮЛ
+            if ((!pledgeeIsFL) && (zd.RULObj.Count() > 0) && (!zd.RULObj[0].IsEmptyOrDefault())) {//если залогодержателем выступает РЮЛ
                 var rul = new СвЗалогТипСвЮЛЗалог();
                 rul.СвЮЛ = new СвЮЛНТип();
                 rul.СвЮЛ.Fill(ref zd.RULObj[0].RUL, ref err);
 
                 itemField = rul;
             }
-            if ((!notnotary) && (zd.IULObj.Count() > 0) && (!zd.IULObj[0].IsEmptyOrDefault())) {//если залогодержателем выступает ИЮЛ
+            if ((!pledgeeIsFL) && (zd.IULObj.Count() > 0) && (!zd.IULObj[0].IsEmptyOrDefault())) {//если залогодержателем выступает ИЮЛ
                 var iul = new СвЗалогТипСвЮЛЗалог();
                 iul.СвЮЛ = new СвЮЛНТип();
                 iul.СвЮЛ.Fill(ref zd.IULObj[0].IUL, ref err);
