@@ -33,10 +33,10 @@ namespace Nabivalka
         public frmSelectForm()
         {
             this.formCode = "";
-            // 0x13 is 19 rows, indexed 0 to 0x12; each row holds a form code in column 0 and its
+            // 19 rows, indexed 0 to 18; each row holds a form code in column 0 and its
             // display name in column 1. Any row left unassigned would show as a blank item in the
             // list.
-            this.FormList = new string[0x13, 2];
+            this.FormList = new string[19, 2];
             this.FormList[0, 0] = "P11001";
             this.FormList[0, 1] = "Заявление о государственной регистрации ЮЛ при создании";
             this.FormList[1, 0] = "P12001";
@@ -69,12 +69,12 @@ namespace Nabivalka
             this.FormList[14, 1] = "Заявление о внесении изменений в сведения об ИП, содержащиеся в ЕГРИП";
             this.FormList[15, 0] = "P24002";
             this.FormList[15, 1] = "Заявление о внесении изменений в сведения о КФХ, содержащиеся в ЕГРИП";
-            this.FormList[0x10, 0] = "P26001";
-            this.FormList[0x10, 1] = "Заявление о государственной регистрации прекращения ФЛ деятельности в качестве ИП";
-            this.FormList[0x11, 0] = "P26002";
-            this.FormList[0x11, 1] = "Заявление о государственной регистрации прекращения КФХ";
-            this.FormList[0x12, 0] = "P27002";
-            this.FormList[0x12, 1] = "Заявление о внесении в ЕГРИП сведений о КФХ, созданном до 1 января 1995 года";
+            this.FormList[16, 0] = "P26001";
+            this.FormList[16, 1] = "Заявление о государственной регистрации прекращения ФЛ деятельности в качестве ИП";
+            this.FormList[17, 0] = "P26002";
+            this.FormList[17, 1] = "Заявление о государственной регистрации прекращения КФХ";
+            this.FormList[18, 0] = "P27002";
+            this.FormList[18, 1] = "Заявление о внесении в ЕГРИП сведений о КФХ, созданном до 1 января 1995 года";
             this.InitializeComponent();
         }
 
@@ -124,16 +124,16 @@ namespace Nabivalka
             this.columnHeader1 = new ColumnHeader();
             this.columnHeader2 = new ColumnHeader();
             base.SuspendLayout();
-            this.button1.Location = new Point(0x1c1, 0x150);
+            this.button1.Location = new Point(449, 336);
             this.button1.Name = "button1";
-            this.button1.Size = new Size(0x4b, 0x1c);
+            this.button1.Size = new Size(75, 28);
             this.button1.TabIndex = 1;
             this.button1.Text = "Выбрать";
             this.button1.UseVisualStyleBackColor = true;
             this.button1.Click += new EventHandler(this.button1_Click);
-            this.button2.Location = new Point(0x212, 0x150);
+            this.button2.Location = new Point(530, 336);
             this.button2.Name = "button2";
-            this.button2.Size = new Size(0x42, 0x1c);
+            this.button2.Size = new Size(66, 28);
             this.button2.TabIndex = 2;
             this.button2.Text = "Отмена";
             this.button2.UseVisualStyleBackColor = true;
@@ -145,16 +145,16 @@ namespace Nabivalka
             this.lstVidForm.Location = new Point(0, 0);
             this.lstVidForm.MultiSelect = false;
             this.lstVidForm.Name = "lstVidForm";
-            this.lstVidForm.Size = new Size(0x257, 0x14b);
+            this.lstVidForm.Size = new Size(599, 331);
             this.lstVidForm.TabIndex = 3;
             this.lstVidForm.UseCompatibleStateImageBehavior = false;
             this.lstVidForm.View = View.Details;
             this.columnHeader1.Text = "Код";
             this.columnHeader2.Text = "Наименование";
-            this.columnHeader2.Width = 0x217;
+            this.columnHeader2.Width = 535;
             base.AutoScaleDimensions = new SizeF(6f, 13f);
             base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x25a, 0x16d);
+            base.ClientSize = new Size(602, 365);
             base.Controls.Add(this.lstVidForm);
             base.Controls.Add(this.button2);
             base.Controls.Add(this.button1);
