@@ -118,40 +118,38 @@ namespace Nabivalka
 
         public static string GetMDBQueryString(ICSRDict dictionary)
         {
-            Record arg = ((ITable)dictionary).CreateRecord();
+            Record sample = ((ITable)dictionary).CreateRecord();
             
             string dictName = ((Description)((ITable)dictionary).GetDescription()).Name;             
 
             string text = "";
-            foreach (CSRField csrField in arg.Fields)
+            foreach (CSRField csrField in sample.Fields)
             {
                 string fieldname = csrField.Description.Name;
                 // Fields with an empty name are left out of the select list.
                 if (fieldname != "")
                 {
-                    string n = fieldname;
-                  
-                    string n2 = n;
+                    string alias = fieldname;
                     // A dotted name becomes its own alias with dots replaced by underscores, for
                     // example "a.b as a_b". Any other name gets the dictionary name as a prefix,
                     // for example "code" in dictionary "Spr" gives "code as Sprcode".
-                    if (n.Contains("."))
+                    if (fieldname.Contains("."))
                     {
-                        n2 = n.Replace('.', '_');
+                        alias = fieldname.Replace('.', '_');
                     }
                     else
                     {
-                        n2 = dictName + n.Replace('.', '_');
+                        alias = dictName + fieldname.Replace('.', '_');
                     }
                     if (text != "")
                         text += ',';
-                    if (n2 != n)
-                        text = text + n + " as " + n2;
+                    if (alias != fieldname)
+                        text = text + fieldname + " as " + alias;
                     else
-                        text = text + n + " as " + n;
+                        text = text + fieldname + " as " + fieldname;
                 }
             }
-            text = "select " + text + " from " + arg.Description.Name;
+            text = "select " + text + " from " + sample.Description.Name;
             return text;
 
         }
@@ -226,8 +224,8 @@ namespace Nabivalka
             OleDbDataReader dr = comm.ExecuteReader();
             if (dr.Read())
             {
-                    Record record1 = (Record)this.Dictionary.Insert(index-1);
-                    if (!((Record)record1).GetRecordFromDB((IDataReader)dr))
+                    Record record = this.Dictionary.Insert(index-1);
+                    if (!record.GetRecordFromDB(dr))
                     {
                         dr.Close();
                         return -1;
@@ -269,7 +267,7 @@ namespace Nabivalka
                 string order = record.KeyField.Description.Name;
                 // The key comes first in the order, then every OrderInList field except the key
                 // itself, so the key is never listed twice.
-                foreach (CSRField csrField in (record).Fields.Where(c => (c.Description.Flags & (uint)DescriptionFlagsMask.OrderInList) > 0))
+                foreach (CSRField csrField in record.Fields.Where(c => (c.Description.Flags & (uint)DescriptionFlagsMask.OrderInList) > 0))
                     if (csrField.ObjName != this.DictDeskr.KeyFieldName)
                         order = order + " , [" + csrField.Description.Name + "]";
 
@@ -282,8 +280,8 @@ namespace Nabivalka
             OleDbDataReader dr = comm.ExecuteReader();
             while (dr.Read())
             {
-                    Record rec = ((Record)this.Dictionary.Append());
-                    if (!(rec).GetRecordFromDB( dr))
+                    Record rec = this.Dictionary.Append();
+                    if (!rec.GetRecordFromDB( dr))
                     {
                         dr.Close();
                         return false;
@@ -293,7 +291,7 @@ namespace Nabivalka
             comm.Dispose();
 
             // An empty table counts as a failed load.
-            return (this.Dictionary).RecordCount() > 0;
+            return this.Dictionary.RecordCount() > 0;
 
         }
 
@@ -315,7 +313,7 @@ namespace Nabivalka
 
             OleDbCommand comm = new OleDbCommand() { CommandTimeout = 1000, CommandText = querystring, Connection = connection };
             // A null filter is sent as an empty string. The caller supplies any LIKE wildcards.
-            comm.Parameters.AddWithValue("@filter", (object)filter ?? string.Empty);
+            comm.Parameters.AddWithValue("@filter", filter ?? string.Empty);
 
             OleDbDataReader dr = comm.ExecuteReader();
             while (dr.Read())
