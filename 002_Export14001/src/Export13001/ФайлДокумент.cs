@@ -213,31 +213,31 @@ namespace Export13001 {
         }
         
         public void Fill(ref Gnivc.Ais3.Csr.CsrObjects.CSRObjectGVxod csrObj, ref string errMes) {
-            if (((Gnivc.Ais3.Csr.CsrObjects.IntField)(csrObj.IdVidReg)).Value == 121031) {
+            if (csrObj.IdVidReg.Value == 121031) {
                 this.ИзмУстав = ФайлДокументИзмУстав.Item1;
             }
             else {
                 this.ИзмУстав = ФайлДокументИзмУстав.Item0;
             }
             this.СвЮЛ = new Common_RO_R.СвЮЛТип();
-            this.СвЮЛ.Fill(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0], ref errMes);
-            if ((((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordNameUL>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].NameUL)).Count > 0) 
-                        && (((Gnivc.Ais3.Csr.CsrObjects.CSRBaseObject)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordNameUL>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].NameUL))[0].NameP)).IsEmpty() == false)) {
+            this.СвЮЛ.Fill(csrObj.UL[0], ref errMes);
+            if ((csrObj.UL[0].NameUL.Count > 0) 
+                        && (csrObj.UL[0].NameUL[0].NameP.IsEmpty() == false)) {
                 this.СвНаимЮЛ = new ФайлДокументСвНаимЮЛ();
-                this.СвНаимЮЛ.НаимЮЛПолн = ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordNameUL>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].NameUL))[0].NameP.Value;
-                if ((((Gnivc.Ais3.Csr.CsrObjects.CSRBaseObject)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordNameUL>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].NameUL))[0].NameC)).IsEmpty() == false)) {
-                    this.СвНаимЮЛ.НаимЮЛСокр = ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordNameUL>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].NameUL))[0].NameC.Value;
+                this.СвНаимЮЛ.НаимЮЛПолн = csrObj.UL[0].NameUL[0].NameP.Value;
+                if (csrObj.UL[0].NameUL[0].NameC.IsEmpty() == false) {
+                    this.СвНаимЮЛ.НаимЮЛСокр = csrObj.UL[0].NameUL[0].NameC.Value;
                 }
             }
-            if ((((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordULAdr>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Adr)).Count > 0) 
-                        && (Common_RO_R.ChAdr.ChAdrRf(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordULAdr>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Adr))[0].Adr))) {
+            if ((csrObj.UL[0].Adr.Count > 0) 
+                        && (Common_RO_R.ChAdr.ChAdrRf(csrObj.UL[0].Adr[0].Adr))) {
                 this.АдрМНЮЛ = new Common_RO_R.АдрРФТипР();
-                this.АдрМНЮЛ.Fill(ref ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordULAdr>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Adr))[0].Adr, ref errMes);
+                this.АдрМНЮЛ.Fill(ref csrObj.UL[0].Adr[0].Adr, ref errMes);
             }
-            if ((((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital)).Count > 0) 
-                        && (((Gnivc.Ais3.Csr.CsrObjects.Record)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital)))[0]).IsEmptyOrDefault() == false)) {
+            if ((csrObj.UL[0].Capital.Count > 0) 
+                        && (csrObj.UL[0].Capital[0].IsEmptyOrDefault() == false)) {
                 this.СвУстКап = new ФайлДокументСвУстКап();
-                int statusSobstv = ((Gnivc.Ais3.Csr.CsrObjects.IntField)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].IdVidKap)).Value;
+                int statusSobstv = csrObj.UL[0].Capital[0].IdVidKap.Value;
                 switch (statusSobstv) {
                     case 1:
                         this.СвУстКап.КодВидКап = ФайлДокументСвУстКапКодВидКап.Item1;
@@ -255,7 +255,7 @@ namespace Export13001 {
                         errMes = errMes + "Статус собственной доли капитала не опознан" + System.Environment.NewLine;
                         break;
                 }
-                int idVid = ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].Idvidizm.Value;
+                int idVid = csrObj.UL[0].Capital[0].Idvidizm.Value;
                 switch (idVid) {
                     case 1:
                         this.СвУстКап.КодВидИзм = ФайлДокументСвУстКапКодВидИзм.Item1;
@@ -267,24 +267,24 @@ namespace Export13001 {
                         errMes = errMes + "Не выбран вид изменения уставного капитала" + System.Environment.NewLine;
                         break;
                 }
-                if (((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].Summa.Value.HasValue)
-                    this.СвУстКап.Размер = ((decimal)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].Summa.Value.Value));
+                if (csrObj.UL[0].Capital[0].Summa.Value.HasValue)
+                    this.СвУстКап.Размер = (decimal)csrObj.UL[0].Capital[0].Summa.Value.Value;
                 else
                     errMes = errMes + "Не указан размер капитала" + System.Environment.NewLine;
-                if (((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].Idvidizm.Value == 2) {
+                if (csrObj.UL[0].Capital[0].Idvidizm.Value == 2) {
                     this.СвУстКап.ПублРешУмУК = new ФайлДокументСвУстКапПублРешУмУК();
-                    this.СвУстКап.ДатаРешУмУК = ((object)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].DtResh)).ToString();
-                    this.СвУстКап.ПублРешУмУК.Публик1 = ((object)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].DtPubl)).ToString();
-                    if ((((Gnivc.Ais3.Csr.CsrObjects.CSRBaseObject)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].DtPubl2)).IsEmpty() == false)) {
-                        this.СвУстКап.ПублРешУмУК.Публик2 = ((object)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapital>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Capital))[0].DtPubl2)).ToString();
+                    this.СвУстКап.ДатаРешУмУК = csrObj.UL[0].Capital[0].DtResh.ToString();
+                    this.СвУстКап.ПублРешУмУК.Публик1 = csrObj.UL[0].Capital[0].DtPubl.ToString();
+                    if (csrObj.UL[0].Capital[0].DtPubl2.IsEmpty() == false) {
+                        this.СвУстКап.ПублРешУмУК.Публик2 = csrObj.UL[0].Capital[0].DtPubl2.ToString();
                     }
                 }
             }
-            if ((((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchr>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Uchr)).Count > 0)) {
+            if (csrObj.UL[0].Uchr.Count > 0) {
                 // Fill УчастЮЛРос
                 {
                     System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchr> listV = new System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchr>();
-                    listV.AddRange(from r in ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Uchr where r.IdVidObj.Value == 1 select r);
+                    listV.AddRange(from r in csrObj.UL[0].Uchr where r.IdVidObj.Value == 1 select r);
                     if (listV.Count() > 0) {
                         this.УчастЮЛРос = new ФайлДокументУчастЮЛРос[listV.Count()];
                         for (int i = 0; i < listV.Count(); i++) {
@@ -306,7 +306,7 @@ namespace Export13001 {
                                     this.УчастЮЛРос[i].ПричВнесСв = ФайлДокументУчастЮЛРосПричВнесСв.Item3;
                                     this.УчастЮЛРос[i].УчЮЛСод = new Common_RO_R.СвЮЛТип();
                                     this.УчастЮЛРос[i].УчЮЛСод.Fill(ref listV[i].RULBef, ref errMes);
-                                    if (((Gnivc.Ais3.Csr.CsrObjects.Record)(listV[i].RULObj[0].RUL)).IsEmptyOrDefault() == false) {
+                                    if (listV[i].RULObj[0].RUL.IsEmptyOrDefault() == false) {
                                         this.УчастЮЛРос[i].УчЮЛВн = new Common_RO_R.СвЮЛНТип();
                                         this.УчастЮЛРос[i].УчЮЛВн.Fill(ref listV[i].RULObj[0].RUL, ref errMes);
                                     }
@@ -316,8 +316,8 @@ namespace Export13001 {
                                     break;
                             }
                             System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchrDolya> dList = new System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchrDolya>();
-                            dList.AddRange(from r in ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].UchrDolya where ((Gnivc.Ais3.Csr.CsrObjects.RecordRegObj)r).Num.Value == ((Gnivc.Ais3.Csr.CsrObjects.RecordRegObj)listV[i]).Num.Value && ((Gnivc.Ais3.Csr.CsrObjects.IntField)r.IdVidObj).Value == 1 select r);
-                            if ((dList.Count() > 0) && (((Gnivc.Ais3.Csr.CsrObjects.Record)(dList[0])).IsEmptyOrDefault() == false)) {
+                            dList.AddRange(from r in csrObj.UL[0].UchrDolya where r.Num.Value == listV[i].Num.Value && r.IdVidObj.Value == 1 select r);
+                            if ((dList.Count() > 0) && (dList[0].IsEmptyOrDefault() == false)) {
                                 this.УчастЮЛРос[i].ДоляУстКап = new Common_RO_R.ДоляУстКапТип();
                                 this.УчастЮЛРос[i].ДоляУстКап.Fill(dList[0], ref errMes);
                             }
@@ -327,7 +327,7 @@ namespace Export13001 {
                 // Fill УчастЮЛИн
                 {
                     System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchr> listG = new System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchr>();
-                    listG.AddRange(from r in ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Uchr where r.IdVidObj.Value == 2 select r);
+                    listG.AddRange(from r in csrObj.UL[0].Uchr where r.IdVidObj.Value == 2 select r);
                     if (listG.Count() > 0) {
                         this.УчастЮЛИн = new ФайлДокументУчастЮЛИн[listG.Count()];
                         for (int i = 0; i < listG.Count(); i++) {
@@ -349,7 +349,7 @@ namespace Export13001 {
                                     this.УчастЮЛИн[i].ПричВнесСв = ФайлДокументУчастЮЛИнПричВнесСв.Item3;
                                     this.УчастЮЛИн[i].УчЮЛИнСод = new ФайлДокументУчастЮЛИнУчЮЛИнСод();
                                     this.УчастЮЛИн[i].УчЮЛИнСод.Fill(listG[i].IULBef, ref errMes);
-                                    if (((Gnivc.Ais3.Csr.CsrObjects.Record)(listG[i].IULObj[0].IUL)).IsEmptyOrDefault() == false) {
+                                    if (listG[i].IULObj[0].IUL.IsEmptyOrDefault() == false) {
                                         this.УчастЮЛИн[i].УчЮЛИнВн = new ФайлДокументУчастЮЛИнУчЮЛИнВн();
                                         this.УчастЮЛИн[i].УчЮЛИнВн.Fill(ref listG[i].IULObj[0].IUL, ref errMes);
                                     }
@@ -359,8 +359,8 @@ namespace Export13001 {
                                     break;
                             }
                             System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchrDolya> gList = new System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchrDolya>();
-                            gList.AddRange(from r in ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].UchrDolya where ((Gnivc.Ais3.Csr.CsrObjects.RecordRegObj)r).Num.Value == ((Gnivc.Ais3.Csr.CsrObjects.RecordRegObj)listG[i]).Num.Value && ((Gnivc.Ais3.Csr.CsrObjects.IntField)r.IdVidObj).Value == 2 select r);
-                            if ((gList.Count() > 0) && (((Gnivc.Ais3.Csr.CsrObjects.Record)(gList[0])).IsEmptyOrDefault() == false)) {
+                            gList.AddRange(from r in csrObj.UL[0].UchrDolya where r.Num.Value == listG[i].Num.Value && r.IdVidObj.Value == 2 select r);
+                            if ((gList.Count() > 0) && (gList[0].IsEmptyOrDefault() == false)) {
                                 this.УчастЮЛИн[i].ДоляУстКап = new Common_RO_R.ДоляУстКапТип();
                                 this.УчастЮЛИн[i].ДоляУстКап.Fill(gList[0], ref errMes);
                             }
@@ -370,7 +370,7 @@ namespace Export13001 {
                 // Fill УчастФЛ
                 {
                     System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchr> listD = new System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchr>();
-                    listD.AddRange(from r in ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Uchr where r.IdVidObj.Value == 3 select r);
+                    listD.AddRange(from r in csrObj.UL[0].Uchr where r.IdVidObj.Value == 3 select r);
                     if (listD.Count() > 0) {
                         this.УчастФЛ = new ФайлДокументУчастФЛ[listD.Count()];
                         for (int i = 0; i < listD.Count(); i++) {
@@ -392,7 +392,7 @@ namespace Export13001 {
                                     this.УчастФЛ[i].ПричВнесСв = ФайлДокументУчастФЛПричВнесСв.Item3;
                                     this.УчастФЛ[i].УчФЛСод = new ФайлДокументУчастФЛУчФЛСод();
                                     this.УчастФЛ[i].УчФЛСод.Fill(ref listD[i].FLBef, ref errMes);
-                                    if (((Gnivc.Ais3.Csr.CsrObjects.Record)(listD[i].FLObj[0])).IsEmptyOrDefault() == false) {
+                                    if (listD[i].FLObj[0].IsEmptyOrDefault() == false) {
                                         this.УчастФЛ[i].УчФЛВн = new ФайлДокументУчастФЛУчФЛВн();
                                         this.УчастФЛ[i].УчФЛВн.Fill(listD[i].FLObj[0], ref errMes);
                                     }
@@ -402,8 +402,8 @@ namespace Export13001 {
                                     break;
                             }
                             System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchrDolya> fList = new System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchrDolya>();
-                            fList.AddRange(from r in ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].UchrDolya where ((Gnivc.Ais3.Csr.CsrObjects.RecordRegObj)r).Num.Value == ((Gnivc.Ais3.Csr.CsrObjects.RecordRegObj)listD[i]).Num.Value && ((Gnivc.Ais3.Csr.CsrObjects.IntField)r.IdVidObj).Value == 3 select r);
-                            if ((fList.Count() > 0) && (((Gnivc.Ais3.Csr.CsrObjects.Record)(fList[0])).IsEmptyOrDefault() == false)) {
+                            fList.AddRange(from r in csrObj.UL[0].UchrDolya where r.Num.Value == listD[i].Num.Value && r.IdVidObj.Value == 3 select r);
+                            if ((fList.Count() > 0) && (fList[0].IsEmptyOrDefault() == false)) {
                                 this.УчастФЛ[i].ДоляУстКап = new Common_RO_R.ДоляУстКапТип();
                                 this.УчастФЛ[i].ДоляУстКап.Fill(fList[0], ref errMes);
                             }
@@ -411,13 +411,13 @@ namespace Export13001 {
                     }
                 }
             }
-            if ((((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchrRF>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].UchrRF)).Count > 0)) {
+            if (csrObj.UL[0].UchrRF.Count > 0) {
                 // Fill УчастРФСубМО
                 {
                     System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchrRF> listE = new System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchrRF>();
-                    listE.AddRange(from r in ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].UchrRF where (r.IdVidObj.Value != 7) select r);
+                    listE.AddRange(from r in csrObj.UL[0].UchrRF where (r.IdVidObj.Value != 7) select r);
                     System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchrRF> listZ = new System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchrRF>();
-                    listZ.AddRange(from r in ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].UchrRF where r.IdVidObj.Value == 7 select r);
+                    listZ.AddRange(from r in csrObj.UL[0].UchrRF where r.IdVidObj.Value == 7 select r);
                     if (listE.Count() > 0) {
                         this.УчастРФСубМО = new ФайлДокументУчастРФСубМО[listE.Count];
                         for (int i = 0; i < listE.Count; i++) {
@@ -426,7 +426,7 @@ namespace Export13001 {
                             switch (idStatus) {
                                 case 1:
                                     this.УчастРФСубМО[i].ПричВнесСв = ФайлДокументУчастРФСубМОПричВнесСв.Item1;
-                                    int IdVid = ((Gnivc.Ais3.Csr.CsrObjects.IntField)(listE[i].IdVidObj)).Value;
+                                    int IdVid = listE[i].IdVidObj.Value;
                                     switch (IdVid) {
                                         case 4:
                                             this.УчастРФСубМО[i].КодВидУчаст = ФайлДокументУчастРФСубМОКодВидУчаст.Item1;
@@ -452,7 +452,7 @@ namespace Export13001 {
                                     break;
                                 case 3:
                                     this.УчастРФСубМО[i].ПричВнесСв = ФайлДокументУчастРФСубМОПричВнесСв.Item2;
-                                    int IdVidClz = ((Gnivc.Ais3.Csr.CsrObjects.IntField)(listE[i].IdVidObj)).Value;
+                                    int IdVidClz = listE[i].IdVidObj.Value;
                                     switch (IdVidClz) {
                                         case 4:
                                             this.УчастРФСубМО[i].КодВидУчаст = ФайлДокументУчастРФСубМОКодВидУчаст.Item1;
@@ -478,7 +478,7 @@ namespace Export13001 {
                                     break;
                                 case 2:
                                     this.УчастРФСубМО[i].ПричВнесСв = ФайлДокументУчастРФСубМОПричВнесСв.Item3;
-                                    int IdVidChn = ((Gnivc.Ais3.Csr.CsrObjects.IntField)(listE[i].IdVidObj)).Value;
+                                    int IdVidChn = listE[i].IdVidObj.Value;
                                     switch (IdVidChn) {
                                         case 4:
                                             this.УчастРФСубМО[i].КодВидУчаст = ФайлДокументУчастРФСубМОКодВидУчаст.Item1;
@@ -513,29 +513,29 @@ namespace Export13001 {
                                     break;
                             }
                             System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchrDolya> iList = new System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchrDolya>();
-                            iList.AddRange(from r in ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].UchrDolya where ((Gnivc.Ais3.Csr.CsrObjects.RecordRegObj)r).Num.Value == ((Gnivc.Ais3.Csr.CsrObjects.RecordRegObj)listE[i]).Num.Value && ((Gnivc.Ais3.Csr.CsrObjects.IntField)r.IdVidObj).Value == ((Gnivc.Ais3.Csr.CsrObjects.IntField)((Gnivc.Ais3.Csr.CsrObjects.RecordRegObj)listE[i]).IdVidObj).Value select r);
-                            if ((iList.Count() > 0) && (((Gnivc.Ais3.Csr.CsrObjects.Record)(iList[0])).IsEmptyOrDefault() == false)) {
+                            iList.AddRange(from r in csrObj.UL[0].UchrDolya where r.Num.Value == listE[i].Num.Value && r.IdVidObj.Value == listE[i].IdVidObj.Value select r);
+                            if ((iList.Count() > 0) && (iList[0].IsEmptyOrDefault() == false)) {
                                 this.УчастРФСубМО[i].ДоляУстКап = new Common_RO_R.ДоляУстКапТип();
                                 this.УчастРФСубМО[i].ДоляУстКап.Fill(iList[0], ref errMes);
                             }
                             System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchr> gosList = new System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchr>();
-                            gosList.AddRange(from r in ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Uchr where ((Gnivc.Ais3.Csr.CsrObjects.IntField)(r.IdVidObj)).Value == 21 && (r.NUchrRF.Value == ((Gnivc.Ais3.Csr.CsrObjects.RecordRegObj)(listE[i])).Num.Value) select r);
+                            gosList.AddRange(from r in csrObj.UL[0].Uchr where r.IdVidObj.Value == 21 && (r.NUchrRF.Value == listE[i].Num.Value) select r);
                             int gCount = gosList.Count();
                             if (gCount > 0) {
                                 this.УчастРФСубМО[i].СвОргОсущПр = new ФайлДокументУчастРФСубМОСвОргОсущПр[gCount];
                                 for (int c = 0; c < gCount; c++) {
                                     this.УчастРФСубМО[i].СвОргОсущПр[c] = new ФайлДокументУчастРФСубМОСвОргОсущПр();
-                                    int stat = ((Gnivc.Ais3.Csr.CsrObjects.IntField)(gosList[c].IdStatus)).Value;
+                                    int stat = gosList[c].IdStatus.Value;
                                     switch (stat) {
                                         case 1:
-                                            if (((gosList[c].RULObj).Count() > 0) && (((Gnivc.Ais3.Csr.CsrObjects.Record)(gosList[c].RULObj[0])).IsEmptyOrDefault() == false)) {
+                                            if ((gosList[c].RULObj.Count() > 0) && (gosList[c].RULObj[0].IsEmptyOrDefault() == false)) {
                                                 this.УчастРФСубМО[i].СвОргОсущПр[c].ПричВнесСв = ФайлДокументУчастРФСубМОСвОргОсущПрПричВнесСв.Item1;
                                                 this.УчастРФСубМО[i].СвОргОсущПр[c].СвОргОсущПрВн = new Common_RO_R.СвЮЛНТип();
                                                 this.УчастРФСубМО[i].СвОргОсущПр[c].СвОргОсущПрВн.Fill(ref gosList[c].RULObj[0].RUL, ref errMes);
                                             }
                                             break;
                                         case 3:
-                                            if ((((Gnivc.Ais3.Csr.CsrObjects.Record)(gosList[c].RULBef)).IsEmptyOrDefault() == false)) {
+                                            if (gosList[c].RULBef.IsEmptyOrDefault() == false) {
                                                 this.УчастРФСубМО[i].СвОргОсущПр[c].ПричВнесСв = ФайлДокументУчастРФСубМОСвОргОсущПрПричВнесСв.Item2;
                                                 this.УчастРФСубМО[i].СвОргОсущПр[c].СвОргОсущПрСод = new Common_RO_R.СвЮЛНТип();
                                                 this.УчастРФСубМО[i].СвОргОсущПр[c].СвОргОсущПрСод.Fill(ref gosList[c].RULBef, ref errMes);
@@ -543,11 +543,11 @@ namespace Export13001 {
                                             break;
                                         case 2:
                                             this.УчастРФСубМО[i].СвОргОсущПр[c].ПричВнесСв = ФайлДокументУчастРФСубМОСвОргОсущПрПричВнесСв.Item3;
-                                            if ((((Gnivc.Ais3.Csr.CsrObjects.Record)(gosList[c].RULBef)).IsEmptyOrDefault() == false)) {
+                                            if (gosList[c].RULBef.IsEmptyOrDefault() == false) {
                                                 this.УчастРФСубМО[i].СвОргОсущПр[c].СвОргОсущПрСод = new Common_RO_R.СвЮЛНТип();
                                                 this.УчастРФСубМО[i].СвОргОсущПр[c].СвОргОсущПрСод.Fill(ref gosList[c].RULBef, ref errMes);
                                             }
-                                            if (((gosList[c].RULObj).Count() > 0) && (((Gnivc.Ais3.Csr.CsrObjects.Record)(gosList[c].RULObj[0])).IsEmptyOrDefault() == false)) {
+                                            if ((gosList[c].RULObj.Count() > 0) && (gosList[c].RULObj[0].IsEmptyOrDefault() == false)) {
                                                 this.УчастРФСубМО[i].СвОргОсущПр[c].СвОргОсущПрВн = new Common_RO_R.СвЮЛНТип();
                                                 this.УчастРФСубМО[i].СвОргОсущПр[c].СвОргОсущПрВн.Fill(ref gosList[c].RULObj[0].RUL, ref errMes);
                                             }
@@ -559,17 +559,17 @@ namespace Export13001 {
                                 }
                             }
                             System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchr> fosList = new System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchr>();
-                            fosList.AddRange(from r in ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Uchr where ((Gnivc.Ais3.Csr.CsrObjects.IntField)(r.IdVidObj)).Value == 23 && (r.NUchrRF.Value == ((Gnivc.Ais3.Csr.CsrObjects.RecordRegObj)(listE[i])).Num.Value) select r);
+                            fosList.AddRange(from r in csrObj.UL[0].Uchr where r.IdVidObj.Value == 23 && (r.NUchrRF.Value == listE[i].Num.Value) select r);
                             gCount = fosList.Count();
                             if (gCount > 0) {
                                 this.УчастРФСубМО[i].СвФЛОсущПр = new ФайлДокументУчастРФСубМОСвФЛОсущПр[gCount];
                                 for (int c = 0; c < gCount; c++) {
                                     this.УчастРФСубМО[i].СвФЛОсущПр[c] = new ФайлДокументУчастРФСубМОСвФЛОсущПр();
-                                    int stat = ((Gnivc.Ais3.Csr.CsrObjects.IntField)(fosList[c].IdStatus)).Value;
+                                    int stat = fosList[c].IdStatus.Value;
                                     switch (stat) {
                                         case 1:
                                             this.УчастРФСубМО[i].СвФЛОсущПр[c].ПричВнесСв = ФайлДокументУчастРФСубМОСвФЛОсущПрПричВнесСв.Item1;
-                                            if (((fosList[c].FLObj).Count() > 0) && (((Gnivc.Ais3.Csr.CsrObjects.Record)(fosList[c].FLObj[0])).IsEmptyOrDefault() == false)) {
+                                            if ((fosList[c].FLObj.Count() > 0) && (fosList[c].FLObj[0].IsEmptyOrDefault() == false)) {
                                                 this.УчастРФСубМО[i].СвФЛОсущПр[c].СвФЛОсущПрВн = new Common_RO_R.СвФЛНТип();
                                                 this.УчастРФСубМО[i].СвФЛОсущПр[c].СвФЛОсущПрВн.Fill(ref fosList[c].FLObj[0].FL, ref errMes, fosList[c].FLObj[0].AdrObj[0]);
                                             }
@@ -577,10 +577,10 @@ namespace Export13001 {
                                         case 3:
                                             this.УчастРФСубМО[i].СвФЛОсущПр[c].ПричВнесСв = ФайлДокументУчастРФСубМОСвФЛОсущПрПричВнесСв.Item2;
                                             this.УчастРФСубМО[i].СвФЛОсущПр[c].СвФЛОсущПрСод = new ФайлДокументУчастРФСубМОСвФЛОсущПрСвФЛОсущПрСод();
-                                            if (fosList[c].FLBef != null && ((Gnivc.Ais3.Csr.CsrObjects.CSRBaseObject)(fosList[c].FLBef.INN)).IsEmpty() == false) {
-                                                this.УчастРФСубМО[i].СвФЛОсущПр[c].СвФЛОсущПрСод.ИННФЛ = ((object)(fosList[c].FLBef.INN)).ToString();
+                                            if (fosList[c].FLBef != null && fosList[c].FLBef.INN.IsEmpty() == false) {
+                                                this.УчастРФСубМО[i].СвФЛОсущПр[c].СвФЛОсущПрСод.ИННФЛ = fosList[c].FLBef.INN.ToString();
                                             }
-                                            if (((Gnivc.Ais3.Csr.CsrObjects.Record)(fosList[c].FLBef)).IsEmptyOrDefault() == false) {
+                                            if (fosList[c].FLBef.IsEmptyOrDefault() == false) {
                                                 this.УчастРФСубМО[i].СвФЛОсущПр[c].СвФЛОсущПрСод.ФИО = new Common_RO_R.ФИОТип();
                                                 this.УчастРФСубМО[i].СвФЛОсущПр[c].СвФЛОсущПрСод.ФИО.Fill(ref fosList[c].FLBef, ref errMes);
                                             }
@@ -588,12 +588,12 @@ namespace Export13001 {
                                         case 2:
                                             this.УчастРФСубМО[i].СвФЛОсущПр[c].ПричВнесСв = ФайлДокументУчастРФСубМОСвФЛОсущПрПричВнесСв.Item3;
                                             this.УчастРФСубМО[i].СвФЛОсущПр[c].СвФЛОсущПрСод = new ФайлДокументУчастРФСубМОСвФЛОсущПрСвФЛОсущПрСод();
-                                            if (fosList[c].FLBef != null && ((Gnivc.Ais3.Csr.CsrObjects.CSRBaseObject)(fosList[c].FLBef.INN)).IsEmpty() == false) {
-                                                this.УчастРФСубМО[i].СвФЛОсущПр[c].СвФЛОсущПрСод.ИННФЛ = ((object)(fosList[c].FLBef.INN)).ToString();
+                                            if (fosList[c].FLBef != null && fosList[c].FLBef.INN.IsEmpty() == false) {
+                                                this.УчастРФСубМО[i].СвФЛОсущПр[c].СвФЛОсущПрСод.ИННФЛ = fosList[c].FLBef.INN.ToString();
                                             }
                                             this.УчастРФСубМО[i].СвФЛОсущПр[c].СвФЛОсущПрСод.ФИО = new Common_RO_R.ФИОТип();
                                             this.УчастРФСубМО[i].СвФЛОсущПр[c].СвФЛОсущПрСод.ФИО.Fill(ref fosList[c].FLBef, ref errMes);
-                                            if (((fosList[c].FLObj).Count() > 0) && (((Gnivc.Ais3.Csr.CsrObjects.Record)(fosList[c].FLObj[0])).IsEmptyOrDefault() == false)) {
+                                            if ((fosList[c].FLObj.Count() > 0) && (fosList[c].FLObj[0].IsEmptyOrDefault() == false)) {
                                                 this.УчастРФСубМО[i].СвФЛОсущПр[c].СвФЛОсущПрВн = new Common_RO_R.СвФЛНТип();
                                                 this.УчастРФСубМО[i].СвФЛОсущПр[c].СвФЛОсущПрВн.Fill(ref fosList[c].FLObj[0].FL, ref errMes, fosList[c].FLObj[0].AdrObj[0]);
                                             }
@@ -626,8 +626,8 @@ namespace Export13001 {
                                     this.СвПИФ[i].ПричВнесСв = ФайлДокументСвПИФПричВнесСв.Item3;
                                     this.СвПИФ[i].СвПИФСод = new ФайлДокументСвПИФСвПИФСод();
                                     this.СвПИФ[i].СвПИФСод.Fill(listZ[i], ref errMes);
-                                    if ((((Gnivc.Ais3.Csr.CsrObjects.CSRBaseObject)(listZ[i].SobstvName)).IsEmpty() == false)
-                                                || (((listZ[i].Uchr).Count() > 0) && ((((Gnivc.Ais3.Csr.CsrObjects.LinkedTable<Gnivc.Ais3.Csr.CsrObjects.RecordUchr>)(listZ[i].Uchr))[0].RULObj).Count() > 0) && (((Gnivc.Ais3.Csr.CsrObjects.Record)(((Gnivc.Ais3.Csr.CsrObjects.LinkedTable<Gnivc.Ais3.Csr.CsrObjects.RecordUchr>)(listZ[i].Uchr))[0].RULObj[0].RUL)).IsEmptyOrDefault() == false))) {
+                                    if ((listZ[i].SobstvName.IsEmpty() == false)
+                                                || ((listZ[i].Uchr.Count() > 0) && (listZ[i].Uchr[0].RULObj.Count() > 0) && (listZ[i].Uchr[0].RULObj[0].RUL.IsEmptyOrDefault() == false))) {
                                         this.СвПИФ[i].СвПИФВн = new ФайлДокументСвПИФСвПИФВн();
                                         this.СвПИФ[i].СвПИФВн.Fill(listZ[i], ref errMes);
                                     }
@@ -637,8 +637,8 @@ namespace Export13001 {
                                     break;
                             }
                             System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchrDolya> zList = new System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordUchrDolya>();
-                            zList.AddRange(from r in ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].UchrDolya where ((Gnivc.Ais3.Csr.CsrObjects.RecordRegObj)r).Num.Value == ((Gnivc.Ais3.Csr.CsrObjects.RecordRegObj)listZ[i]).Num.Value && ((Gnivc.Ais3.Csr.CsrObjects.IntField)r.IdVidObj).Value == 7 select r);
-                            if ((zList.Count() > 0) && (((Gnivc.Ais3.Csr.CsrObjects.Record)(zList[0])).IsEmptyOrDefault() == false)) {
+                            zList.AddRange(from r in csrObj.UL[0].UchrDolya where r.Num.Value == listZ[i].Num.Value && r.IdVidObj.Value == 7 select r);
+                            if ((zList.Count() > 0) && (zList[0].IsEmptyOrDefault() == false)) {
                                 this.СвПИФ[i].ДоляУстКап = new Common_RO_R.ДоляУстКапТип();
                                 this.СвПИФ[i].ДоляУстКап.Fill(zList[0], ref errMes);
                             }
@@ -646,16 +646,16 @@ namespace Export13001 {
                     }
                 }
             }
-            if (((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordCapitalSelf>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].CapitalSelf)).Count > 0) {
+            if (csrObj.UL[0].CapitalSelf.Count > 0) {
                 this.СвДоляУстКап = new ФайлДокументСвДоляУстКап();
                 this.СвДоляУстКап.СведПогаш = new ФайлДокументСвДоляУстКапСведПогаш();
-                Gnivc.Ais3.Csr.CsrObjects.RecordCapitalSelf rcsSobstv = (from r in ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].CapitalSelf where ((Gnivc.Ais3.Csr.CsrObjects.IntField)(r.IDDDUL)).Value == 51 || ((Gnivc.Ais3.Csr.CsrObjects.IntField)(r.IDDDUL)).Value == 52 select r).FirstOrDefault();
+                Gnivc.Ais3.Csr.CsrObjects.RecordCapitalSelf rcsSobstv = (from r in csrObj.UL[0].CapitalSelf where r.IDDDUL.Value == 51 || r.IDDDUL.Value == 52 select r).FirstOrDefault();
                 if (rcsSobstv != null) {
-                    if (((Gnivc.Ais3.Csr.CsrObjects.IntField)(rcsSobstv.IDDDUL)).Value == 52) {
+                    if (rcsSobstv.IDDDUL.Value == 52) {
                         this.СвДоляУстКап.СведПогаш.ПрПогашДоля = ФайлДокументСвДоляУстКапСведПогашПрПогашДоля.Item2;
                         this.СвДоляУстКап.СведПогаш.НоминСтоимSpecified = true;
-                        this.СвДоляУстКап.СведПогаш.НоминСтоим = ((decimal)(rcsSobstv.Summa.Value.Value));
-                        Gnivc.Ais3.Csr.CsrObjects.RecordCapitalSelf rcsOOO = (from r in ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].CapitalSelf where (((Gnivc.Ais3.Csr.CsrObjects.IntField)(r.IDDDUL)).Value == 90) select r).FirstOrDefault();
+                        this.СвДоляУстКап.СведПогаш.НоминСтоим = (decimal)rcsSobstv.Summa.Value.Value;
+                        Gnivc.Ais3.Csr.CsrObjects.RecordCapitalSelf rcsOOO = (from r in csrObj.UL[0].CapitalSelf where (r.IDDDUL.Value == 90) select r).FirstOrDefault();
                         if (rcsOOO != null) {
                             if ((rcsOOO.Summa.Value.GetValueOrDefault() != 0) || (!rcsOOO.Summa.Value.HasValue)) {
                                 this.СвДоляУстКап.ДоляУстКапООО = new Common_RO_R.ДоляУстКапТип();
@@ -675,11 +675,11 @@ namespace Export13001 {
                     errMes = errMes + "Программный сбой при работе с долей уставного капитала, принадлежайщей ООО" + System.Environment.NewLine;
                 }
             }
-            if (((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil)).Count > 0) {
-                this.СвФилПред = new ФайлДокументСвФилПред[((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil)).Count];
-                for (int i = 0; i < ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil)).Count; i++) {
+            if (csrObj.UL[0].Fil.Count > 0) {
+                this.СвФилПред = new ФайлДокументСвФилПред[csrObj.UL[0].Fil.Count];
+                for (int i = 0; i < csrObj.UL[0].Fil.Count; i++) {
                     this.СвФилПред[i] = new ФайлДокументСвФилПред();
-                    int IdVidObj = ((Gnivc.Ais3.Csr.CsrObjects.IntField)(((Gnivc.Ais3.Csr.CsrObjects.RecordFil)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil)))[i]).IdVidObj)).Value;
+                    int IdVidObj = csrObj.UL[0].Fil[i].IdVidObj.Value;
                     switch (IdVidObj) {
                         case 100080:
                             this.СвФилПред[i].ПрФилПред = ФайлДокументСвФилПредПрФилПред.Item1;
@@ -691,72 +691,72 @@ namespace Export13001 {
                             errMes = errMes + "Не указан тип филиала/представительства" + System.Environment.NewLine;
                             break;
                     }
-                    switch (((Gnivc.Ais3.Csr.CsrObjects.IntField)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].IdStatus)).Value)
+                    switch (csrObj.UL[0].Fil[i].IdStatus.Value)
                     {
                         case 0:
                             this.СвФилПред[i].ПричВнесСв = ФайлДокументСвФилПредПричВнесСв.Item1;
-                            if ((((Gnivc.Ais3.Csr.CsrObjects.CSRBaseObject)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].NameP)).IsEmpty() == false)) {
-                                this.СвФилПред[i].НаимФилПред = ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].NameP.Value;
+                            if (csrObj.UL[0].Fil[i].NameP.IsEmpty() == false) {
+                                this.СвФилПред[i].НаимФилПред = csrObj.UL[0].Fil[i].NameP.Value;
                             }
-                            if ((((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordAdrObj>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].AdrObj)).Count > 0)) {
-                                if (((Gnivc.Ais3.Csr.CsrObjects.CSRField)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].AdrObj[0].IdOKSM)).IsDefault() == true || (((Gnivc.Ais3.Csr.CsrObjects.CSRBaseObject)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].AdrObj[0].IdOKSM)).IsEmpty() == true)) {
+                            if (csrObj.UL[0].Fil[i].AdrObj.Count > 0) {
+                                if (csrObj.UL[0].Fil[i].AdrObj[0].IdOKSM.IsDefault() == true || (csrObj.UL[0].Fil[i].AdrObj[0].IdOKSM.IsEmpty() == true)) {
                                     Common_RO_R.АдрРФТипР адрРФurFilUchr = new Common_RO_R.АдрРФТипР();
-                                    адрРФurFilUchr.Fill(ref ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].AdrObj[0].Adr, ref errMes);
+                                    адрРФurFilUchr.Fill(ref csrObj.UL[0].Fil[i].AdrObj[0].Adr, ref errMes);
                                     this.СвФилПред[i].Item = адрРФurFilUchr;
                                 } else {
                                     Common_RO_R.АдрИнТип адрИнurFilUchr = new Common_RO_R.АдрИнТип();
-                                    адрИнurFilUchr.Fill(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].AdrObj[0], ref errMes);
+                                    адрИнurFilUchr.Fill(csrObj.UL[0].Fil[i].AdrObj[0], ref errMes);
                                     this.СвФилПред[i].Item = адрИнurFilUchr;
                                 }
                             }
                             break;
                         case 1:
                             this.СвФилПред[i].ПричВнесСв = ФайлДокументСвФилПредПричВнесСв.Item2;
-                            if ((((Gnivc.Ais3.Csr.CsrObjects.CSRBaseObject)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].FilBef.NameP)).IsEmpty() == false)) {
-                                this.СвФилПред[i].НаимФилПред = ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].FilBef.NameP.Value;
+                            if (csrObj.UL[0].Fil[i].FilBef.NameP.IsEmpty() == false) {
+                                this.СвФилПред[i].НаимФилПред = csrObj.UL[0].Fil[i].FilBef.NameP.Value;
                             }
-                            if (((Gnivc.Ais3.Csr.CsrObjects.Record)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].FilBef.Adr)).IsEmptyOrDefault() == false) {
+                            if (csrObj.UL[0].Fil[i].FilBef.Adr.IsEmptyOrDefault() == false) {
                                 Common_RO_R.АдрРФТипР адрРФurFilUchr = new Common_RO_R.АдрРФТипР();
-                                адрРФurFilUchr.Fill(ref ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].FilBef.Adr, ref errMes);
+                                адрРФurFilUchr.Fill(ref csrObj.UL[0].Fil[i].FilBef.Adr, ref errMes);
                                 this.СвФилПред[i].Item = адрРФurFilUchr;
                             }
                             else {
-                                if (((Gnivc.Ais3.Csr.CsrObjects.CSRField)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].FilBef.IdOKSM)).IsDefault() == false && (((Gnivc.Ais3.Csr.CsrObjects.CSRBaseObject)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].FilBef.InAdr)).IsEmpty() == false)) {
+                                if (csrObj.UL[0].Fil[i].FilBef.IdOKSM.IsDefault() == false && (csrObj.UL[0].Fil[i].FilBef.InAdr.IsEmpty() == false)) {
                                     Common_RO_R.АдрИнТип адрИнurFilUchr = new Common_RO_R.АдрИнТип();
-                                    адрИнurFilUchr.Fill(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].FilBef, ref errMes);
+                                    адрИнurFilUchr.Fill(csrObj.UL[0].Fil[i].FilBef, ref errMes);
                                     this.СвФилПред[i].Item = адрИнurFilUchr;
                                 }
                             }
                             break;
                         case 2:
                             this.СвФилПред[i].ПричВнесСв = ФайлДокументСвФилПредПричВнесСв.Item3;
-                            if ((((Gnivc.Ais3.Csr.CsrObjects.CSRBaseObject)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].FilBef.NameP)).IsEmpty() == false)) {
-                                this.СвФилПред[i].НаимФилПред = ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].FilBef.NameP.Value;
+                            if (csrObj.UL[0].Fil[i].FilBef.NameP.IsEmpty() == false) {
+                                this.СвФилПред[i].НаимФилПред = csrObj.UL[0].Fil[i].FilBef.NameP.Value;
                             }
-                            if (((Gnivc.Ais3.Csr.CsrObjects.Record)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].FilBef.Adr)).IsEmptyOrDefault() == false) {
+                            if (csrObj.UL[0].Fil[i].FilBef.Adr.IsEmptyOrDefault() == false) {
                                 Common_RO_R.АдрРФТипР адрРФurFilUchr = new Common_RO_R.АдрРФТипР();
-                                адрРФurFilUchr.Fill(ref ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].FilBef.Adr, ref errMes);
+                                адрРФurFilUchr.Fill(ref csrObj.UL[0].Fil[i].FilBef.Adr, ref errMes);
                                 this.СвФилПред[i].Item = адрРФurFilUchr;
                             }
                             else {
-                                if (((Gnivc.Ais3.Csr.CsrObjects.CSRField)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].FilBef.IdOKSM)).IsDefault() == false && (((Gnivc.Ais3.Csr.CsrObjects.CSRBaseObject)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].FilBef.InAdr)).IsEmpty() == false)) {
+                                if (csrObj.UL[0].Fil[i].FilBef.IdOKSM.IsDefault() == false && (csrObj.UL[0].Fil[i].FilBef.InAdr.IsEmpty() == false)) {
                                     Common_RO_R.АдрИнТип адрИнurFilUchr = new Common_RO_R.АдрИнТип();
-                                    адрИнurFilUchr.Fill(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].FilBef, ref errMes);
+                                    адрИнurFilUchr.Fill(csrObj.UL[0].Fil[i].FilBef, ref errMes);
                                     this.СвФилПред[i].Item = адрИнurFilUchr;
                                 }
                             }
                             this.СвФилПред[i].СвАдрФилПредВн = new ФайлДокументСвФилПредСвАдрФилПредВн();
-                            if ((((Gnivc.Ais3.Csr.CsrObjects.CSRBaseObject)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].NameP)).IsEmpty() == false)) {
-                                this.СвФилПред[i].СвАдрФилПредВн.НаимФилПред = ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].NameP.Value;
+                            if (csrObj.UL[0].Fil[i].NameP.IsEmpty() == false) {
+                                this.СвФилПред[i].СвАдрФилПредВн.НаимФилПред = csrObj.UL[0].Fil[i].NameP.Value;
                             }
-                            if ((((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordAdrObj>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].AdrObj)).Count > 0) && (((Gnivc.Ais3.Csr.CsrObjects.Record)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].AdrObj[0])).IsEmptyOrDefault() == false)) {
-                                if (((Gnivc.Ais3.Csr.CsrObjects.CSRField)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].AdrObj[0].IdOKSM)).IsDefault() == true || (((Gnivc.Ais3.Csr.CsrObjects.CSRBaseObject)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].AdrObj[0].IdOKSM)).IsEmpty() == true)) {
+                            if ((csrObj.UL[0].Fil[i].AdrObj.Count > 0) && (csrObj.UL[0].Fil[i].AdrObj[0].IsEmptyOrDefault() == false)) {
+                                if (csrObj.UL[0].Fil[i].AdrObj[0].IdOKSM.IsDefault() == true || (csrObj.UL[0].Fil[i].AdrObj[0].IdOKSM.IsEmpty() == true)) {
                                     Common_RO_R.АдрРФТипР адрРФurFilUchr = new Common_RO_R.АдрРФТипР();
-                                    адрРФurFilUchr.Fill(ref ((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].AdrObj[0].Adr, ref errMes);
+                                    адрРФurFilUchr.Fill(ref csrObj.UL[0].Fil[i].AdrObj[0].Adr, ref errMes);
                                     this.СвФилПред[i].СвАдрФилПредВн.Item = адрРФurFilUchr;
                                 } else {
                                     Common_RO_R.АдрИнТип адрИнurFilUchr = new Common_RO_R.АдрИнТип();
-                                    адрИнurFilUchr.Fill(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordFil>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].Fil))[i].AdrObj[0], ref errMes);
+                                    адрИнurFilUchr.Fill(csrObj.UL[0].Fil[i].AdrObj[0], ref errMes);
                                     this.СвФилПред[i].СвАдрФилПредВн.Item = адрИнurFilUchr;
                                 }
                             }
@@ -767,13 +767,13 @@ namespace Export13001 {
                     }
                 }
             }
-            if ((((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordOKVED>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].OKVED)).Count > 0)) {
+            if (csrObj.UL[0].OKVED.Count > 0) {
                 this.КодОКВЭД = new ФайлДокументКодОКВЭД();
-                this.КодОКВЭД.Fill(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0], ref errMes);
+                this.КодОКВЭД.Fill(csrObj.UL[0], ref errMes);
             }
-            if (((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordGOtpr>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].GOtpr)).Count > 0) {
+            if (csrObj.UL[0].GOtpr.Count > 0) {
                 this.Заявитель = new ФайлДокументЗаявитель();
-                this.Заявитель.Fill(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordGOtpr>)(((System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.CSRObjectUL>)(csrObj.UL))[0].GOtpr))[0], ref csrObj, ref errMes);
+                this.Заявитель.Fill(csrObj.UL[0].GOtpr[0], ref csrObj, ref errMes);
             }
         }}
 }
