@@ -643,7 +643,7 @@ namespace Export12001
                         if (csrObj.UL[0].Fil[i].AdrObj[0].IdOKSM.IsDefault() || csrObj.UL[0].Fil[i].AdrObj[0].IdOKSM.IsEmpty())
                         {
                             АдрРФТипР adrRF = new АдрРФТипР();
-                            adrRF.Fill(ref (csrObj.UL[0].Fil[i].AdrObj[0]).Adr, ref errMes);
+                            adrRF.Fill(ref csrObj.UL[0].Fil[i].AdrObj[0].Adr, ref errMes);
                             СвФилПред[i].Item = adrRF;
                         }
                         else

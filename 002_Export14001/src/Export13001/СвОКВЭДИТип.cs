@@ -1074,7 +1074,7 @@ namespace Export13001
             if (ul.Uchr.Count() > 0)
             {
                 СвУпрКомп = new Common_RO_R.СвЮЛТип();
-                СвУпрКомп.Fill(ref (ul.Uchr)[0].RULBef, ref err);
+                СвУпрКомп.Fill(ref ul.Uchr[0].RULBef, ref err);
             }
             else
             {
@@ -1125,10 +1125,10 @@ namespace Export13001
             {
                 НаимПИФ = ul.SobstvName.Value;
             }
-            if (ul.Uchr.Count() > 0 && (ul.Uchr)[0].RULObj.Count() > 0)
+            if (ul.Uchr.Count() > 0 && ul.Uchr[0].RULObj.Count() > 0)
             {
                 СвУпрКомп = new Common_RO_R.СвЮЛНТип();
-                СвУпрКомп.Fill(ref (ul.Uchr)[0].RULObj[0].RUL, ref err);
+                СвУпрКомп.Fill(ref ul.Uchr[0].RULObj[0].RUL, ref err);
             }
         }
     }

@@ -333,7 +333,7 @@ namespace Export13001
                         this.СведЗаяв.Контакт.Fill(otpr.FLObj[0].ContactObj[0].Contact, ref errMes);
                     }
                 this.СпВыдДок = Common_RO_R.ФайлДокументЗаявительСпВыдДок.Item1;
-                this.СпВыдДок = Common_RO_R.FillSmth.FillIss((int)csrObj.IdVidIssue.Value, ref errMes);
+                this.СпВыдДок = Common_RO_R.FillSmth.FillIss(csrObj.IdVidIssue.Value, ref errMes);
 
                 var num = otpr.Num.Value;
                 var ns = csrObj.Notary.FirstOrDefault(r => r.Num.Value == num);

@@ -490,7 +490,7 @@ namespace Export14001 {
                                     case 3:
                                         УчастРФСубМО[i].СвФЛОсущПр[j].ПричВнесСв = ФайлДокументУчастРФСубМОСвФЛОсущПрПричВнесСв.Item2;
                                         УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод = new ФайлДокументУчастРФСубМОСвФЛОсущПрСвФЛОсущПрСод();
-                                        if ((object)flList[j].FLBef != null && !flList[j].FLBef.INN.IsEmpty()) {
+                                        if (flList[j].FLBef != null && !flList[j].FLBef.INN.IsEmpty()) {
                                             УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ = flList[j].FLBef.INN.ToString();
                                         }
                                         if (!flList[j].FLBef.IsEmptyOrDefault()) {
@@ -501,7 +501,7 @@ namespace Export14001 {
                                     case 2:
                                         УчастРФСубМО[i].СвФЛОсущПр[j].ПричВнесСв = ФайлДокументУчастРФСубМОСвФЛОсущПрПричВнесСв.Item3;
                                         УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод = new ФайлДокументУчастРФСубМОСвФЛОсущПрСвФЛОсущПрСод();
-                                        if ((object)flList[j].FLBef != null && !flList[j].FLBef.INN.IsEmpty()) {
+                                        if (flList[j].FLBef != null && !flList[j].FLBef.INN.IsEmpty()) {
                                             УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ИННФЛ = flList[j].FLBef.INN.ToString();
                                         }
                                         УчастРФСубМО[i].СвФЛОсущПр[j].СвФЛОсущПрСод.ФИО = new Common_RO_R.ФИОТип();
@@ -677,7 +677,7 @@ namespace Export14001 {
                 }
 
                 RecordDolgn uprOrgDolgn = ul.Dolgn.Where(r => r.IdVidObj.Value == 101).FirstOrDefault();
-                if ((object)uprOrgDolgn != null) {
+                if (uprOrgDolgn != null) {
                     СвУпрОрг = new ФайлДокументСвУпрОрг();
                     int n = uprOrgDolgn.Num.Value;
                     RecordContactObj contact = ul.ContactObj.Where(r => r.IdVidObj.Value == 1000101 && r.Num.Value == n).FirstOrDefault();
@@ -686,7 +686,7 @@ namespace Export14001 {
                 }
 
                 RecordDolgn uprDolgn = ul.Dolgn.Where(r => r.IdVidObj.Value == 113).FirstOrDefault();
-                if ((object)uprDolgn != null) {
+                if (uprDolgn != null) {
                     СвУпр = new ФайлДокументСвУпр();
                     switch (uprDolgn.IdStatus.Value) {
                         case 1:

@@ -113,7 +113,7 @@ namespace Export16003
                 errMes += "Системный сбой (отсутствует Status)" + Environment.NewLine;
             }
             var rul = new System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordRULObj>();
-            rul.AddRange(csrObj.UL[0].RULObj.Where(r => ((Gnivc.Ais3.Csr.CsrObjects.RecordRegObj)r).IdVidObj.Value == 100469));
+            rul.AddRange(csrObj.UL[0].RULObj.Where(r => r.IdVidObj.Value == 100469));
             if (rul.Count() > 0 && !rul[0].IsEmptyOrDefault())
             {
                 this.СвРеоргЮЛ = new ФайлДокументСвРеоргЮЛ();

@@ -256,9 +256,9 @@ namespace Export24002 {
         }
 
         public void Fill(ref CsrObjects.CSRObjectGVxod csrObj, ref string errMes) {
-            if (csrObj.IP[0].GosReg.Count > 0 && ((CsrObjects.RecordGosReg)csrObj.IP[0].GosReg[0]).IdZap.Value.ToString() != "0") {
-                if (((CsrObjects.RecordGosReg)csrObj.IP[0].GosReg[0]).IdZap.Value.ToString().Length == 15) {
-                    РегНомОш = ((CsrObjects.RecordGosReg)csrObj.IP[0].GosReg[0]).IdZap.Value.ToString();
+            if (csrObj.IP[0].GosReg.Count > 0 && csrObj.IP[0].GosReg[0].IdZap.Value.ToString() != "0") {
+                if (csrObj.IP[0].GosReg[0].IdZap.Value.ToString().Length == 15) {
+                    РегНомОш = csrObj.IP[0].GosReg[0].IdZap.Value.ToString();
                     ЗаявПредст = ФайлДокументЗаявПредст.Item2;
                 } else {
                     errMes += "ОГРН введён с ошибкой" + System.Environment.NewLine;
@@ -448,7 +448,7 @@ namespace Export24002 {
 
         public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordIPFL fl, ref string errMes) {
             if (fl != null) {
-                полField = (Common_RO_R.ФайлДокументСвФЛПол)(((Gnivc.Ais3.Csr.CsrObjects.IntField)fl.IdSex).Value == 1? 0 : 1);
+                полField = (Common_RO_R.ФайлДокументСвФЛПол)(fl.IdSex.Value == 1? 0 : 1);
                 фИОРусField = new Common_RO_R.ФИОТип();
                 ФИОРус.Fill(fl, ref errMes, true);
                 if ((fl.FamLat.Value + fl.NameLat.Value).Trim() != "") {
