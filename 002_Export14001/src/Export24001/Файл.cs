@@ -536,7 +536,7 @@ namespace Export24001
         {
             if (fl != null)
             {
-                this.полField = (Common_RO_R.ФайлДокументСвФЛПол)((fl.IdSex.Value == 1) ? 0 : 1);
+                this.полField = (fl.IdSex.Value == 1) ? Common_RO_R.ФайлДокументСвФЛПол.Item1 : Common_RO_R.ФайлДокументСвФЛПол.Item2;
 
                 this.фИОРусField = new Common_RO_R.ФИОТип();
                 this.ФИОРус.Fill(fl, ref errMes, true);

@@ -448,7 +448,7 @@ namespace Export24002 {
 
         public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordIPFL fl, ref string errMes) {
             if (fl != null) {
-                полField = (Common_RO_R.ФайлДокументСвФЛПол)(fl.IdSex.Value == 1? 0 : 1);
+                полField = fl.IdSex.Value == 1 ? Common_RO_R.ФайлДокументСвФЛПол.Item1 : Common_RO_R.ФайлДокументСвФЛПол.Item2;
                 фИОРусField = new Common_RO_R.ФИОТип();
                 ФИОРус.Fill(fl, ref errMes, true);
                 if ((fl.FamLat.Value + fl.NameLat.Value).Trim() != "") {
