@@ -111,7 +111,7 @@ namespace Export14002
             {
                 errMes += "Нет данных о заявителе" + Environment.NewLine;
             }
-            this.СпВыдДок = new Common_RO_R.ФайлДокументЗаявительСпВыдДок();
+            this.СпВыдДок = Common_RO_R.ФайлДокументЗаявительСпВыдДок.Item1;
             this.СпВыдДок = Common_RO_R.FillSmth.FillIss(vidIssue, ref errMes);
             if (not != null)
             {
