@@ -181,11 +181,11 @@ namespace Export11001 {
                     }
 
                     int num = csrObj.UL[0].GOtpr[j].Num.Value;
-                    var r_n = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
-                    if (r_n != null)
+                    var notary = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
+                    if (notary != null)
                     {
                         Заявитель[j].Подпис = new Common_RO_R.ПодписТип();
-                        Заявитель[j].Подпис.Fill(r_n, ref errMes);
+                        Заявитель[j].Подпис.Fill(notary, ref errMes);
                     }
                 }
             }

@@ -85,7 +85,7 @@ namespace Export12003 {
             }
         }
 
-        public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordGOtpr otpr, ref string errMes, int vidIssue, Gnivc.Ais3.Csr.CsrObjects.RecordNotary not)
+        public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordGOtpr otpr, ref string errMes, int vidIssue, Gnivc.Ais3.Csr.CsrObjects.RecordNotary notary)
         {
             if (!otpr.NameP.IsEmpty())
             {
@@ -115,10 +115,10 @@ namespace Export12003 {
                 errMes += "Нет данных о заявителе" + Environment.NewLine;
             this.СпВыдДок = Common_RO_R.FillSmth.FillIss(vidIssue, ref errMes);
             this.СпВыдДокSpecified = true;
-            if (not != null)
+            if (notary != null)
             {
                 this.Подпис = new Common_RO_R.ПодписТип();
-                this.Подпис.Fill(not, ref errMes);
+                this.Подпис.Fill(notary, ref errMes);
             }
         }
     }

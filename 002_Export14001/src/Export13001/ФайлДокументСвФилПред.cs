@@ -336,11 +336,11 @@ namespace Export13001
                 this.СпВыдДок = Common_RO_R.FillSmth.FillIss(csrObj.IdVidIssue.Value, ref errMes);
 
                 var num = otpr.Num.Value;
-                var ns = csrObj.Notary.FirstOrDefault(r => r.Num.Value == num);
-                if (ns != null)
+                var notary = csrObj.Notary.FirstOrDefault(r => r.Num.Value == num);
+                if (notary != null)
                 {
                     this.Подпис = new Common_RO_R.ПодписТип();
-                    this.Подпис.Fill(ns, ref errMes);
+                    this.Подпис.Fill(notary, ref errMes);
                 }
             }
         }

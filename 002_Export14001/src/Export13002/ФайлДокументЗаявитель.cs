@@ -26,7 +26,7 @@ namespace Export13002
 
         private ФайлДокументЗаявительВидЗаявит видЗаявитField;
 
-        public void Fill(RecordGOtpr otpr, ref string errMes,int vidIssue, RecordNotary not)
+        public void Fill(RecordGOtpr otpr, ref string errMes,int vidIssue, RecordNotary notary)
         {
             switch (otpr.IdVidOtpr.Value)
             {
@@ -78,10 +78,10 @@ namespace Export13002
             }
             this.СпВыдДок = Common_RO_R.ФайлДокументЗаявительСпВыдДок.Item1;
             this.СпВыдДок = Common_RO_R.FillSmth.FillIss(vidIssue, ref errMes);
-            if (not != null)
+            if (notary != null)
             {
                 this.Подпис = new Common_RO_R.ПодписТип();
-                this.Подпис.Fill(not, ref errMes);
+                this.Подпис.Fill(notary, ref errMes);
             }
         }
 

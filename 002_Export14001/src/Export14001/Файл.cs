@@ -179,10 +179,10 @@ namespace Export14001 {
                 else СпВыдДокSpecified = false;
                 //подпись
                 int n = otpr.Num.Value;
-                var c = csrObj.Notary.Where(r => r.Num.Value == n).FirstOrDefault();
-                if (c != null) {
+                var notary = csrObj.Notary.Where(r => r.Num.Value == n).FirstOrDefault();
+                if (notary != null) {
                     Подпис = new Common_RO_R.ПодписТип();
-                    Подпис.Fill(c, ref errMes);
+                    Подпис.Fill(notary, ref errMes);
                 }
             }
         }

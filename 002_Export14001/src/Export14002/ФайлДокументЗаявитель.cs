@@ -66,7 +66,7 @@ namespace Export14002
             }
         }
 
-        public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordGOtpr otpr, ref string errMes, int vidIssue, Gnivc.Ais3.Csr.CsrObjects.RecordNotary not)
+        public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordGOtpr otpr, ref string errMes, int vidIssue, Gnivc.Ais3.Csr.CsrObjects.RecordNotary notary)
         {
             switch (otpr.IdVidOtpr.Value)
             {
@@ -113,10 +113,10 @@ namespace Export14002
             }
             this.СпВыдДок = Common_RO_R.ФайлДокументЗаявительСпВыдДок.Item1;
             this.СпВыдДок = Common_RO_R.FillSmth.FillIss(vidIssue, ref errMes);
-            if (not != null)
+            if (notary != null)
             {
                 this.Подпис = new Common_RO_R.ПодписТип();
-                this.Подпис.Fill(not, ref errMes);
+                this.Подпис.Fill(notary, ref errMes);
             }
         }
     }

@@ -156,9 +156,9 @@ namespace Export15001
             if (csrObj.UL[0].GOtpr.Count() > 0)
             {
                 int num = csrObj.UL[0].GOtpr[0].Num.Value;
-                RecordNotary not = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
+                RecordNotary notary = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
                 this.Заявитель = new ФайлДокументЗаявитель();
-                this.Заявитель.Fill(csrObj.UL[0].GOtpr[0], ref errMes, csrObj.IdVidIssue.Value, not);
+                this.Заявитель.Fill(csrObj.UL[0].GOtpr[0], ref errMes, csrObj.IdVidIssue.Value, notary);
             }
         }
     }

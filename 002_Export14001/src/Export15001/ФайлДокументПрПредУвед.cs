@@ -260,7 +260,7 @@ namespace Export15001
             }
         }
 
-        public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordGOtpr otpr, ref string errMes, int vidIssue, Gnivc.Ais3.Csr.CsrObjects.RecordNotary not)
+        public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordGOtpr otpr, ref string errMes, int vidIssue, Gnivc.Ais3.Csr.CsrObjects.RecordNotary notary)
         {
             #region Обработка данных об организации
             //Вид заявителя
@@ -341,10 +341,10 @@ namespace Export15001
             this.СпВыдДок = Common_RO_R.FillSmth.FillIss(vidIssue, ref errMes);
             #endregion
 
-            if (not != null)
+            if (notary != null)
             {
                 this.Подпис = new Common_RO_R.ПодписТип();
-                this.Подпис.Fill(not, ref errMes);
+                this.Подпис.Fill(notary, ref errMes);
             }
         }
     }

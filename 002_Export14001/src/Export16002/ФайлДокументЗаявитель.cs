@@ -90,7 +90,7 @@ namespace Export16002
             }
         }
 
-        public void Fill(RecordGOtpr otpr, ref string errMes, int vidIssue, RecordNotary not)
+        public void Fill(RecordGOtpr otpr, ref string errMes, int vidIssue, RecordNotary notary)
         {
 
             switch (otpr.IdVidOtpr.Value)
@@ -136,10 +136,10 @@ namespace Export16002
             this.СпВыдДок = Common_RO_R.ФайлДокументЗаявительСпВыдДок.Item1;
             this.СпВыдДок = Common_RO_R.FillSmth.FillIss(vidIssue, ref errMes);
 
-            if (not != null)
+            if (notary != null)
             {
                 this.Подпис = new Common_RO_R.ПодписТип();
-                this.Подпис.Fill(not, ref errMes);
+                this.Подпис.Fill(notary, ref errMes);
             }
         }
     }

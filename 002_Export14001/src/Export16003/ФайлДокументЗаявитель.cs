@@ -72,7 +72,7 @@ namespace Export16003 {
             }
         }
         
-        public void Fill(RecordGOtpr otpr, ref string errMes, int vidIssue, RecordNotary not)
+        public void Fill(RecordGOtpr otpr, ref string errMes, int vidIssue, RecordNotary notary)
         {
             switch (otpr.IdVidOtpr.Value)
             {
@@ -113,10 +113,10 @@ namespace Export16003 {
                 errMes += "Нет данных о заявителе" + Environment.NewLine;
             }
             this.СпВыдДок = FillSmth.FillIss(vidIssue, ref errMes);
-            if (not != null)
+            if (notary != null)
             {
                 this.Подпис = new ПодписТип();
-                this.Подпис.Fill(not, ref errMes);
+                this.Подпис.Fill(notary, ref errMes);
             }
         }
     }

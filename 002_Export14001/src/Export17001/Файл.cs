@@ -260,12 +260,12 @@ namespace Export17001
                 #endregion
 
                 int num = csrObj.UL[0].GOtpr[0].Num.Value;
-                Gnivc.Ais3.Csr.CsrObjects.RecordNotary not = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
+                Gnivc.Ais3.Csr.CsrObjects.RecordNotary notary = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
 
-                if (not != null)
+                if (notary != null)
                 {
                     this.заявительField.Подпис = new Common_RO_R.ПодписТип();
-                    this.заявительField.Подпис.Fill(not, ref errMes);
+                    this.заявительField.Подпис.Fill(notary, ref errMes);
                 }
             }
         }
