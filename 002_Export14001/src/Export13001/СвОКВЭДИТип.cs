@@ -1061,20 +1061,20 @@ namespace Export13001
             }
         }
 
-        public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordUchrRF ul, ref string err)
+        public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordUchrRF pif, ref string err)
         {
-            if (!ul.SobstvNameBef.IsEmpty())
+            if (!pif.SobstvNameBef.IsEmpty())
             {
-                НаимПИФ = ul.SobstvNameBef.Value;
+                НаимПИФ = pif.SobstvNameBef.Value;
             }
             else
             {
                 err += String.Format("Не указано наименование ПИФ" + Environment.NewLine);
             }
-            if (ul.Uchr.Count() > 0)
+            if (pif.Uchr.Count() > 0)
             {
                 СвУпрКомп = new Common_RO_R.СвЮЛТип();
-                СвУпрКомп.Fill(ref ul.Uchr[0].RULBef, ref err);
+                СвУпрКомп.Fill(ref pif.Uchr[0].RULBef, ref err);
             }
             else
             {
@@ -1119,16 +1119,16 @@ namespace Export13001
             }
         }
 
-        public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordUchrRF ul, ref string err)
+        public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordUchrRF pif, ref string err)
         {
-            if (!ul.SobstvName.IsEmpty())
+            if (!pif.SobstvName.IsEmpty())
             {
-                НаимПИФ = ul.SobstvName.Value;
+                НаимПИФ = pif.SobstvName.Value;
             }
-            if (ul.Uchr.Count() > 0 && ul.Uchr[0].RULObj.Count() > 0)
+            if (pif.Uchr.Count() > 0 && pif.Uchr[0].RULObj.Count() > 0)
             {
                 СвУпрКомп = new Common_RO_R.СвЮЛНТип();
-                СвУпрКомп.Fill(ref ul.Uchr[0].RULObj[0].RUL, ref err);
+                СвУпрКомп.Fill(ref pif.Uchr[0].RULObj[0].RUL, ref err);
             }
         }
     }

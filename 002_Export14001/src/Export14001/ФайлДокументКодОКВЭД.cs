@@ -22,17 +22,17 @@ namespace Export14001 {
                 if (ok != null)
                 {
                     this.свОКВЭДВнесField = new ФайлДокументКодОКВЭДСвОКВЭДВнес();
-                    var o = csrObj.UL[0].OKVED.Where(r => r.IdTYPE.Value == 1 && r.IdStatus.Value == 10).FirstOrDefault();
-                    if (o != null)
+                    var os = csrObj.UL[0].OKVED.Where(r => r.IdTYPE.Value == 1 && r.IdStatus.Value == 10).FirstOrDefault();
+                    if (os != null)
                     {
-                        this.свОКВЭДВнесField.ОснОКВЭД = o.OKVED.AsString;
+                        this.свОКВЭДВнесField.ОснОКВЭД = os.OKVED.AsString;
                     }
-                    var n = new List<Gnivc.Ais3.Csr.CsrObjects.RecordOKVED>();
-                    n.AddRange(csrObj.UL[0].OKVED.Where(r => r.IdTYPE.Value == 0 && r.IdStatus.Value == 10));
-                    this.свОКВЭДВнесField.ДопОКВЭД = new string[n.Count()];
-                    for (int i = 0; i < n.Count(); i++)
+                    var doplist = new List<Gnivc.Ais3.Csr.CsrObjects.RecordOKVED>();
+                    doplist.AddRange(csrObj.UL[0].OKVED.Where(r => r.IdTYPE.Value == 0 && r.IdStatus.Value == 10));
+                    this.свОКВЭДВнесField.ДопОКВЭД = new string[doplist.Count()];
+                    for (int i = 0; i < doplist.Count(); i++)
                     {
-                        this.свОКВЭДВнесField.ДопОКВЭД[i] = n[i].OKVED.AsString;
+                        this.свОКВЭДВнесField.ДопОКВЭД[i] = doplist[i].OKVED.AsString;
                     }
                 }
 
@@ -40,17 +40,17 @@ namespace Export14001 {
                 if (ok2 != null)
                 {
                     this.свОКВЭДИсклField = new ФайлДокументКодОКВЭДСвОКВЭДИскл();
-                    var o = csrObj.UL[0].OKVED.Where(r => r.IdTYPE.Value == 1 && r.IdStatus.Value == 20).FirstOrDefault();
-                    if (o != null)
+                    var os = csrObj.UL[0].OKVED.Where(r => r.IdTYPE.Value == 1 && r.IdStatus.Value == 20).FirstOrDefault();
+                    if (os != null)
                     {
-                        this.свОКВЭДИсклField.ОснОКВЭД = o.OKVED.AsString;
+                        this.свОКВЭДИсклField.ОснОКВЭД = os.OKVED.AsString;
                     }
-                    List<Gnivc.Ais3.Csr.CsrObjects.RecordOKVED> n = new List<Gnivc.Ais3.Csr.CsrObjects.RecordOKVED>();
-                    n.AddRange(csrObj.UL[0].OKVED.Where(r => r.IdTYPE.Value == 0 && r.IdStatus.Value == 20));
-                    this.свОКВЭДИсклField.ДопОКВЭД = new string[n.Count()];
-                    for (int i = 0; i < n.Count(); i++)
+                    List<Gnivc.Ais3.Csr.CsrObjects.RecordOKVED> doplist = new List<Gnivc.Ais3.Csr.CsrObjects.RecordOKVED>();
+                    doplist.AddRange(csrObj.UL[0].OKVED.Where(r => r.IdTYPE.Value == 0 && r.IdStatus.Value == 20));
+                    this.свОКВЭДИсклField.ДопОКВЭД = new string[doplist.Count()];
+                    for (int i = 0; i < doplist.Count(); i++)
                     {
-                        this.свОКВЭДИсклField.ДопОКВЭД[i] = n[i].OKVED.AsString;
+                        this.свОКВЭДИсклField.ДопОКВЭД[i] = doplist[i].OKVED.AsString;
                     }
                 }
             }
@@ -85,16 +85,16 @@ namespace Export14001 {
         
         private string наимПИФField;
 
-        public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordUchrRF ul, ref string err)
+        public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordUchrRF pif, ref string err)
         {
-            if (ul.SobstvName.IsEmpty() == false)
+            if (pif.SobstvName.IsEmpty() == false)
             {
-                this.НаимПИФ = ul.SobstvName.Value;
+                this.НаимПИФ = pif.SobstvName.Value;
             }
-            if (ul.Uchr.Count() > 0 && ul.Uchr[0].RULObj.Count() > 0 && !ul.Uchr[0].RULObj[0].RUL.IsEmptyOrDefault())
+            if (pif.Uchr.Count() > 0 && pif.Uchr[0].RULObj.Count() > 0 && !pif.Uchr[0].RULObj[0].RUL.IsEmptyOrDefault())
             {
                 this.СвУпрКомп = new Common_RO_R.СвЮЛНТип();
-                this.СвУпрКомп.Fill(ref ul.Uchr[0].RULObj[0].RUL, ref err);
+                this.СвУпрКомп.Fill(ref pif.Uchr[0].RULObj[0].RUL, ref err);
             }
         }
         
@@ -128,20 +128,20 @@ namespace Export14001 {
         
         private string наимПИФField;
 
-        public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordUchrRF ul, ref string err)
+        public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordUchrRF pif, ref string err)
         {
-            if (!ul.SobstvNameBef.IsEmpty())
+            if (!pif.SobstvNameBef.IsEmpty())
             {
-                this.НаимПИФ = ul.SobstvNameBef.Value;
+                this.НаимПИФ = pif.SobstvNameBef.Value;
             }
             else
             {
                 err += "Не указано наименование ПИФ" + Environment.NewLine;
             }
-            if (ul.Uchr.Count() > 0)
+            if (pif.Uchr.Count() > 0)
             {
                 this.СвУпрКомп = new Common_RO_R.СвЮЛТип();
-                this.СвУпрКомп.Fill(ref ul.Uchr[0].RULBef, ref err);
+                this.СвУпрКомп.Fill(ref pif.Uchr[0].RULBef, ref err);
             }
             else
             {
