@@ -237,8 +237,7 @@ namespace Export13001 {
             if ((csrObj.UL[0].Capital.Count > 0) 
                         && (csrObj.UL[0].Capital[0].IsEmptyOrDefault() == false)) {
                 this.СвУстКап = new ФайлДокументСвУстКап();
-                int statusSobstv = csrObj.UL[0].Capital[0].IdVidKap.Value;
-                switch (statusSobstv) {
+                switch (csrObj.UL[0].Capital[0].IdVidKap.Value) {
                     case 1:
                         this.СвУстКап.КодВидКап = ФайлДокументСвУстКапКодВидКап.Item1;
                         break;
@@ -255,8 +254,7 @@ namespace Export13001 {
                         errMes = errMes + "Статус собственной доли капитала не опознан" + System.Environment.NewLine;
                         break;
                 }
-                int idVid = csrObj.UL[0].Capital[0].Idvidizm.Value;
-                switch (idVid) {
+                switch (csrObj.UL[0].Capital[0].Idvidizm.Value) {
                     case 1:
                         this.СвУстКап.КодВидИзм = ФайлДокументСвУстКапКодВидИзм.Item1;
                         break;
@@ -290,8 +288,7 @@ namespace Export13001 {
                         for (int i = 0; i < listV.Count(); i++) {
                             this.УчастЮЛРос[i] = new ФайлДокументУчастЮЛРос();
                             this.УчастЮЛРос[i].ПричВнесСв = ФайлДокументУчастЮЛРосПричВнесСв.Item1;
-                            int idStatus = listV[i].IdStatus.Value;
-                            switch (idStatus) {
+                            switch (listV[i].IdStatus.Value) {
                                 case 1:
                                     this.УчастЮЛРос[i].ПричВнесСв = ФайлДокументУчастЮЛРосПричВнесСв.Item1;
                                     this.УчастЮЛРос[i].УчЮЛВн = new Common_RO_R.СвЮЛНТип();
@@ -333,8 +330,7 @@ namespace Export13001 {
                         for (int i = 0; i < listG.Count(); i++) {
                             this.УчастЮЛИн[i] = new ФайлДокументУчастЮЛИн();
                             this.УчастЮЛИн[i].ПричВнесСв = ФайлДокументУчастЮЛИнПричВнесСв.Item1;
-                            int idStatus = listG[i].IdStatus.Value;
-                            switch (idStatus) {
+                            switch (listG[i].IdStatus.Value) {
                                 case 1:
                                     this.УчастЮЛИн[i].ПричВнесСв = ФайлДокументУчастЮЛИнПричВнесСв.Item1;
                                     this.УчастЮЛИн[i].УчЮЛИнВн = new ФайлДокументУчастЮЛИнУчЮЛИнВн();
@@ -376,8 +372,7 @@ namespace Export13001 {
                         for (int i = 0; i < listD.Count(); i++) {
                             this.УчастФЛ[i] = new ФайлДокументУчастФЛ();
                             this.УчастФЛ[i].ПричВнесСв = ФайлДокументУчастФЛПричВнесСв.Item1;
-                            int idStatus = listD[i].IdStatus.Value;
-                            switch (idStatus) {
+                            switch (listD[i].IdStatus.Value) {
                                 case 1:
                                     this.УчастФЛ[i].ПричВнесСв = ФайлДокументУчастФЛПричВнесСв.Item1;
                                     this.УчастФЛ[i].УчФЛВн = new ФайлДокументУчастФЛУчФЛВн();
@@ -422,12 +417,10 @@ namespace Export13001 {
                         this.УчастРФСубМО = new ФайлДокументУчастРФСубМО[listE.Count];
                         for (int i = 0; i < listE.Count; i++) {
                             this.УчастРФСубМО[i] = new ФайлДокументУчастРФСубМО();
-                            int idStatus = listE[i].IdStatus.Value;
-                            switch (idStatus) {
+                            switch (listE[i].IdStatus.Value) {
                                 case 1:
                                     this.УчастРФСубМО[i].ПричВнесСв = ФайлДокументУчастРФСубМОПричВнесСв.Item1;
-                                    int IdVid = listE[i].IdVidObj.Value;
-                                    switch (IdVid) {
+                                    switch (listE[i].IdVidObj.Value) {
                                         case 4:
                                             this.УчастРФСубМО[i].КодВидУчаст = ФайлДокументУчастРФСубМОКодВидУчаст.Item1;
                                             break;
@@ -452,8 +445,7 @@ namespace Export13001 {
                                     break;
                                 case 3:
                                     this.УчастРФСубМО[i].ПричВнесСв = ФайлДокументУчастРФСубМОПричВнесСв.Item2;
-                                    int IdVidClz = listE[i].IdVidObj.Value;
-                                    switch (IdVidClz) {
+                                    switch (listE[i].IdVidObj.Value) {
                                         case 4:
                                             this.УчастРФСубМО[i].КодВидУчаст = ФайлДокументУчастРФСубМОКодВидУчаст.Item1;
                                             break;
@@ -478,8 +470,7 @@ namespace Export13001 {
                                     break;
                                 case 2:
                                     this.УчастРФСубМО[i].ПричВнесСв = ФайлДокументУчастРФСубМОПричВнесСв.Item3;
-                                    int IdVidChn = listE[i].IdVidObj.Value;
-                                    switch (IdVidChn) {
+                                    switch (listE[i].IdVidObj.Value) {
                                         case 4:
                                             this.УчастРФСубМО[i].КодВидУчаст = ФайлДокументУчастРФСубМОКодВидУчаст.Item1;
                                             break;
@@ -525,8 +516,7 @@ namespace Export13001 {
                                 this.УчастРФСубМО[i].СвОргОсущПр = new ФайлДокументУчастРФСубМОСвОргОсущПр[gCount];
                                 for (int c = 0; c < gCount; c++) {
                                     this.УчастРФСубМО[i].СвОргОсущПр[c] = new ФайлДокументУчастРФСубМОСвОргОсущПр();
-                                    int stat = gosList[c].IdStatus.Value;
-                                    switch (stat) {
+                                    switch (gosList[c].IdStatus.Value) {
                                         case 1:
                                             if ((gosList[c].RULObj.Count() > 0) && (gosList[c].RULObj[0].IsEmptyOrDefault() == false)) {
                                                 this.УчастРФСубМО[i].СвОргОсущПр[c].ПричВнесСв = ФайлДокументУчастРФСубМОСвОргОсущПрПричВнесСв.Item1;
@@ -565,8 +555,7 @@ namespace Export13001 {
                                 this.УчастРФСубМО[i].СвФЛОсущПр = new ФайлДокументУчастРФСубМОСвФЛОсущПр[gCount];
                                 for (int c = 0; c < gCount; c++) {
                                     this.УчастРФСубМО[i].СвФЛОсущПр[c] = new ФайлДокументУчастРФСубМОСвФЛОсущПр();
-                                    int stat = fosList[c].IdStatus.Value;
-                                    switch (stat) {
+                                    switch (fosList[c].IdStatus.Value) {
                                         case 1:
                                             this.УчастРФСубМО[i].СвФЛОсущПр[c].ПричВнесСв = ФайлДокументУчастРФСубМОСвФЛОсущПрПричВнесСв.Item1;
                                             if ((fosList[c].FLObj.Count() > 0) && (fosList[c].FLObj[0].IsEmptyOrDefault() == false)) {
@@ -610,8 +599,7 @@ namespace Export13001 {
                         this.СвПИФ = new ФайлДокументСвПИФ[listZ.Count];
                         for (int i = 0; i < listZ.Count; i++) {
                             this.СвПИФ[i] = new ФайлДокументСвПИФ();
-                            int idStatus = listZ[i].IdStatus.Value;
-                            switch (idStatus) {
+                            switch (listZ[i].IdStatus.Value) {
                                 case 1:
                                     this.СвПИФ[i].ПричВнесСв = ФайлДокументСвПИФПричВнесСв.Item1;
                                     this.СвПИФ[i].СвПИФВн = new ФайлДокументСвПИФСвПИФВн();
@@ -679,8 +667,7 @@ namespace Export13001 {
                 this.СвФилПред = new ФайлДокументСвФилПред[csrObj.UL[0].Fil.Count];
                 for (int i = 0; i < csrObj.UL[0].Fil.Count; i++) {
                     this.СвФилПред[i] = new ФайлДокументСвФилПред();
-                    int IdVidObj = csrObj.UL[0].Fil[i].IdVidObj.Value;
-                    switch (IdVidObj) {
+                    switch (csrObj.UL[0].Fil[i].IdVidObj.Value) {
                         case 100080:
                             this.СвФилПред[i].ПрФилПред = ФайлДокументСвФилПредПрФилПред.Item1;
                             break;
