@@ -687,13 +687,13 @@ namespace Export13001 {
                             }
                             if (csrObj.UL[0].Fil[i].AdrObj.Count > 0) {
                                 if (csrObj.UL[0].Fil[i].AdrObj[0].IdOKSM.IsDefault() == true || (csrObj.UL[0].Fil[i].AdrObj[0].IdOKSM.IsEmpty() == true)) {
-                                    Common_RO_R.АдрРФТипР адрРФurFilUchr = new Common_RO_R.АдрРФТипР();
-                                    адрРФurFilUchr.Fill(ref csrObj.UL[0].Fil[i].AdrObj[0].Adr, ref errMes);
-                                    this.СвФилПред[i].Item = адрРФurFilUchr;
+                                    Common_RO_R.АдрРФТипР adrRF = new Common_RO_R.АдрРФТипР();
+                                    adrRF.Fill(ref csrObj.UL[0].Fil[i].AdrObj[0].Adr, ref errMes);
+                                    this.СвФилПред[i].Item = adrRF;
                                 } else {
-                                    Common_RO_R.АдрИнТип адрИнurFilUchr = new Common_RO_R.АдрИнТип();
-                                    адрИнurFilUchr.Fill(csrObj.UL[0].Fil[i].AdrObj[0], ref errMes);
-                                    this.СвФилПред[i].Item = адрИнurFilUchr;
+                                    Common_RO_R.АдрИнТип adrIn = new Common_RO_R.АдрИнТип();
+                                    adrIn.Fill(csrObj.UL[0].Fil[i].AdrObj[0], ref errMes);
+                                    this.СвФилПред[i].Item = adrIn;
                                 }
                             }
                             break;
@@ -703,15 +703,15 @@ namespace Export13001 {
                                 this.СвФилПред[i].НаимФилПред = csrObj.UL[0].Fil[i].FilBef.NameP.Value;
                             }
                             if (csrObj.UL[0].Fil[i].FilBef.Adr.IsEmptyOrDefault() == false) {
-                                Common_RO_R.АдрРФТипР адрРФurFilUchr = new Common_RO_R.АдрРФТипР();
-                                адрРФurFilUchr.Fill(ref csrObj.UL[0].Fil[i].FilBef.Adr, ref errMes);
-                                this.СвФилПред[i].Item = адрРФurFilUchr;
+                                Common_RO_R.АдрРФТипР adrRF = new Common_RO_R.АдрРФТипР();
+                                adrRF.Fill(ref csrObj.UL[0].Fil[i].FilBef.Adr, ref errMes);
+                                this.СвФилПред[i].Item = adrRF;
                             }
                             else {
                                 if (csrObj.UL[0].Fil[i].FilBef.IdOKSM.IsDefault() == false && (csrObj.UL[0].Fil[i].FilBef.InAdr.IsEmpty() == false)) {
-                                    Common_RO_R.АдрИнТип адрИнurFilUchr = new Common_RO_R.АдрИнТип();
-                                    адрИнurFilUchr.Fill(csrObj.UL[0].Fil[i].FilBef, ref errMes);
-                                    this.СвФилПред[i].Item = адрИнurFilUchr;
+                                    Common_RO_R.АдрИнТип adrIn = new Common_RO_R.АдрИнТип();
+                                    adrIn.Fill(csrObj.UL[0].Fil[i].FilBef, ref errMes);
+                                    this.СвФилПред[i].Item = adrIn;
                                 }
                             }
                             break;
@@ -721,15 +721,15 @@ namespace Export13001 {
                                 this.СвФилПред[i].НаимФилПред = csrObj.UL[0].Fil[i].FilBef.NameP.Value;
                             }
                             if (csrObj.UL[0].Fil[i].FilBef.Adr.IsEmptyOrDefault() == false) {
-                                Common_RO_R.АдрРФТипР адрРФurFilUchr = new Common_RO_R.АдрРФТипР();
-                                адрРФurFilUchr.Fill(ref csrObj.UL[0].Fil[i].FilBef.Adr, ref errMes);
-                                this.СвФилПред[i].Item = адрРФurFilUchr;
+                                Common_RO_R.АдрРФТипР adrRF = new Common_RO_R.АдрРФТипР();
+                                adrRF.Fill(ref csrObj.UL[0].Fil[i].FilBef.Adr, ref errMes);
+                                this.СвФилПред[i].Item = adrRF;
                             }
                             else {
                                 if (csrObj.UL[0].Fil[i].FilBef.IdOKSM.IsDefault() == false && (csrObj.UL[0].Fil[i].FilBef.InAdr.IsEmpty() == false)) {
-                                    Common_RO_R.АдрИнТип адрИнurFilUchr = new Common_RO_R.АдрИнТип();
-                                    адрИнurFilUchr.Fill(csrObj.UL[0].Fil[i].FilBef, ref errMes);
-                                    this.СвФилПред[i].Item = адрИнurFilUchr;
+                                    Common_RO_R.АдрИнТип adrIn = new Common_RO_R.АдрИнТип();
+                                    adrIn.Fill(csrObj.UL[0].Fil[i].FilBef, ref errMes);
+                                    this.СвФилПред[i].Item = adrIn;
                                 }
                             }
                             this.СвФилПред[i].СвАдрФилПредВн = new ФайлДокументСвФилПредСвАдрФилПредВн();
@@ -738,13 +738,13 @@ namespace Export13001 {
                             }
                             if ((csrObj.UL[0].Fil[i].AdrObj.Count > 0) && (csrObj.UL[0].Fil[i].AdrObj[0].IsEmptyOrDefault() == false)) {
                                 if (csrObj.UL[0].Fil[i].AdrObj[0].IdOKSM.IsDefault() == true || (csrObj.UL[0].Fil[i].AdrObj[0].IdOKSM.IsEmpty() == true)) {
-                                    Common_RO_R.АдрРФТипР адрРФurFilUchr = new Common_RO_R.АдрРФТипР();
-                                    адрРФurFilUchr.Fill(ref csrObj.UL[0].Fil[i].AdrObj[0].Adr, ref errMes);
-                                    this.СвФилПред[i].СвАдрФилПредВн.Item = адрРФurFilUchr;
+                                    Common_RO_R.АдрРФТипР adrRF = new Common_RO_R.АдрРФТипР();
+                                    adrRF.Fill(ref csrObj.UL[0].Fil[i].AdrObj[0].Adr, ref errMes);
+                                    this.СвФилПред[i].СвАдрФилПредВн.Item = adrRF;
                                 } else {
-                                    Common_RO_R.АдрИнТип адрИнurFilUchr = new Common_RO_R.АдрИнТип();
-                                    адрИнurFilUchr.Fill(csrObj.UL[0].Fil[i].AdrObj[0], ref errMes);
-                                    this.СвФилПред[i].СвАдрФилПредВн.Item = адрИнurFilUchr;
+                                    Common_RO_R.АдрИнТип adrIn = new Common_RO_R.АдрИнТип();
+                                    adrIn.Fill(csrObj.UL[0].Fil[i].AdrObj[0], ref errMes);
+                                    this.СвФилПред[i].СвАдрФилПредВн.Item = adrIn;
                                 }
                             }
                             break;
