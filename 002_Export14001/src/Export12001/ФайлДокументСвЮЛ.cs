@@ -353,8 +353,7 @@ namespace Export12001
             }
 
             //СвЮЛ/УчрЮЛРос, СвЮЛ/УчрЮЛИн, СвЮЛ/УчрФЛ
-            int c = csrObj.UL[0].Uchr.Count();
-            if (c > 0)
+            if (csrObj.UL[0].Uchr.Count() > 0)
             {
                 List<RecordUchr> listA = new List<RecordUchr>();
                 listA.AddRange(csrObj.UL[0].Uchr.Where(r => r.IdVidObj.Value == 1));//ЮЛ
@@ -498,41 +497,41 @@ namespace Export12001
                             УчрРФСубМО[i].ДоляУстКап.Fill(tmpList[0], ref errMes);//УЗ
                         }
 
-                        var tmpList_1 = new System.Collections.Generic.List<RecordUchr>();
-                        tmpList_1.AddRange(csrObj.UL[0].Uchr.Where(r => r.IdVidObj.Value == 21 && r.NUchrRF.Value == listG[i].Num.Value));//ЮЛ
-                        int m = tmpList_1.Count();
+                        var orgList = new System.Collections.Generic.List<RecordUchr>();
+                        orgList.AddRange(csrObj.UL[0].Uchr.Where(r => r.IdVidObj.Value == 21 && r.NUchrRF.Value == listG[i].Num.Value));//ЮЛ
+                        int m = orgList.Count();
                         if (m > 0)
                         {
                             УчрРФСубМО[i].СвОргОсущПр = new СвЮЛНТип[m];
                             for (int j = 0; j < m; j++)
                             {
-                                if (tmpList_1[j].RULObj.Count > 0)
+                                if (orgList[j].RULObj.Count > 0)
                                 {
-                                    if (tmpList_1[j].RULObj[0].IsEmptyOrDefault() == false)
+                                    if (orgList[j].RULObj[0].IsEmptyOrDefault() == false)
                                     {
                                         УчрРФСубМО[i].СвОргОсущПр[j] = new СвЮЛНТип();
-                                        УчрРФСубМО[i].СвОргОсущПр[j].Fill(ref tmpList_1[j].RULObj[0].RUL, ref errMes);
+                                        УчрРФСубМО[i].СвОргОсущПр[j].Fill(ref orgList[j].RULObj[0].RUL, ref errMes);
                                     }
                                 }
                             }
                         }
 
-                        var tmpList_2 = new System.Collections.Generic.List<RecordUchr>();
-                        tmpList_2.AddRange(csrObj.UL[0].Uchr.Where(r => r.IdVidObj.Value == 23 && r.NUchrRF.Value == listG[i].Num.Value));//ФЛ
-                        int k = tmpList_2.Count();
+                        var flList = new System.Collections.Generic.List<RecordUchr>();
+                        flList.AddRange(csrObj.UL[0].Uchr.Where(r => r.IdVidObj.Value == 23 && r.NUchrRF.Value == listG[i].Num.Value));//ФЛ
+                        int k = flList.Count();
                         if (k > 0)
                         {
                             УчрРФСубМО[i].СвФЛОсущПр = new СвФЛТип[k];
                             for (int j = 0; j < k; j++)
                             {
-                                if (tmpList_2[j].FLObj.Count > 0)
+                                if (flList[j].FLObj.Count > 0)
                                 {
-                                    if (tmpList_2[j].FLObj[0].IsEmptyOrDefault() == false)
+                                    if (flList[j].FLObj[0].IsEmptyOrDefault() == false)
                                     {
                                         УчрРФСубМО[i].СвФЛОсущПр[j] = new СвФЛТип();
-                                        if (tmpList_2[j].FLObj[0].AdrObj.Count() > 0 && tmpList_2[j].FLObj[0].AdrObj[0].IsEmptyOrDefault() == false)
+                                        if (flList[j].FLObj[0].AdrObj.Count() > 0 && flList[j].FLObj[0].AdrObj[0].IsEmptyOrDefault() == false)
                                         {
-                                            УчрРФСубМО[i].СвФЛОсущПр[j].Fill(ref tmpList_2[j].FLObj[0].FL, ref errMes, tmpList_2[j].FLObj[0].AdrObj[0]);
+                                            УчрРФСубМО[i].СвФЛОсущПр[j].Fill(ref flList[j].FLObj[0].FL, ref errMes, flList[j].FLObj[0].AdrObj[0]);
                                         }
                                         else
                                         {
