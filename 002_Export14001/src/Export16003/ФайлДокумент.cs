@@ -113,7 +113,7 @@ namespace Export16003
                 errMes += "Системный сбой (отсутствует Status)" + Environment.NewLine;
             }
             var rul = new System.Collections.Generic.List<Gnivc.Ais3.Csr.CsrObjects.RecordRULObj>();
-            rul.AddRange(csrObj.UL[0].RULObj.Where(r => ((Gnivc.Ais3.Csr.CsrObjects.RecordRegObj)r).IdVidObj.Value == 100469));
+            rul.AddRange(csrObj.UL[0].RULObj.Where(r => r.IdVidObj.Value == 100469));
             if (rul.Count() > 0 && !rul[0].IsEmptyOrDefault())
             {
                 this.СвРеоргЮЛ = new ФайлДокументСвРеоргЮЛ();
@@ -144,9 +144,9 @@ namespace Export16003
             if (csrObj.UL[0].GOtpr.Count() > 0)
             {
                 int num = csrObj.UL[0].GOtpr[0].Num.Value;
-                Gnivc.Ais3.Csr.CsrObjects.RecordNotary not = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
+                Gnivc.Ais3.Csr.CsrObjects.RecordNotary notary = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
                 this.Заявитель = new ФайлДокументЗаявитель();
-                this.Заявитель.Fill(csrObj.UL[0].GOtpr[0], ref errMes, csrObj.IdVidIssue.Value, not);
+                this.Заявитель.Fill(csrObj.UL[0].GOtpr[0], ref errMes, csrObj.IdVidIssue.Value, notary);
             }
         }
     }

@@ -1,14 +1,12 @@
-namespace Export14002
-{
-    using System;
-    using System.Linq;
-    
-    
+using System;
+namespace Export12003 {
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "2.0.50727.3038")]
     [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    public partial class ФайлДокументЗаявитель {
+    public class ФайлДокументЗаявитель {
+        
+        private Common_RO_R.СвЮЛТип свЮЛПредУвField;
         
         private Common_RO_R.СвЮЛНТип свУпрОргField;
         
@@ -16,9 +14,20 @@ namespace Export14002
         
         private Common_RO_R.ФайлДокументЗаявительСпВыдДок спВыдДокField;
         
+        private bool спВыдДокFieldSpecified;
+        
         private Common_RO_R.ПодписТип подписField;
         
         private ФайлДокументЗаявительВидЗаявит видЗаявитField;
+        
+        public Common_RO_R.СвЮЛТип СвЮЛПредУв {
+            get {
+                return this.свЮЛПредУвField;
+            }
+            set {
+                this.свЮЛПредУвField = value;
+            }
+        }
         
         public Common_RO_R.СвЮЛНТип СвУпрОрг {
             get {
@@ -47,6 +56,16 @@ namespace Export14002
             }
         }
         
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        public bool СпВыдДокSpecified {
+            get {
+                return this.спВыдДокFieldSpecified;
+            }
+            set {
+                this.спВыдДокFieldSpecified = value;
+            }
+        }
+        
         public Common_RO_R.ПодписТип Подпис {
             get {
                 return this.подписField;
@@ -66,57 +85,40 @@ namespace Export14002
             }
         }
 
-        public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordGOtpr otpr, ref string errMes, int vidIssue, Gnivc.Ais3.Csr.CsrObjects.RecordNotary not)
+        public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordGOtpr otpr, ref string errMes, int vidIssue, Gnivc.Ais3.Csr.CsrObjects.RecordNotary notary)
         {
-            switch (otpr.IdVidOtpr.Value)
+            if (!otpr.NameP.IsEmpty())
             {
-                case 2:
-                    this.ВидЗаявит = ФайлДокументЗаявительВидЗаявит.Item1;
-                    break;
-                case 6:
-                    this.ВидЗаявит = ФайлДокументЗаявительВидЗаявит.Item2;
-                    break;
-                case 22:
-                    this.ВидЗаявит = ФайлДокументЗаявительВидЗаявит.Item3;
-                    break;
-                default:
-                    errMes += "Не выбран вид заявителя" + Environment.NewLine;
-                    break;
+                this.СвЮЛПредУв = new Common_RO_R.СвЮЛТип();
+                this.СвЮЛПредУв.Fill(otpr, ref errMes);
             }
-
             if (!otpr.UprUL.IsEmptyOrDefault())
             {
                 this.СвУпрОрг = new Common_RO_R.СвЮЛНТип();
                 this.СвУпрОрг.Fill(otpr.UprUL, ref errMes);
             }
-            if (otpr.FLObj.Count() > 0)
+            if (otpr.FLObj.Count > 0)
             {
                 this.СведЗаяв = new ФайлДокументЗаявительСведЗаяв();
                 this.СведЗаяв.СвФЛЗаяв = new Common_RO_R.СвФЛТип();
-                if (otpr.FLObj[0].AdrObj.Count() > 0)
-                {
-                    if (!otpr.FLObj[0].AdrObj[0].IsEmptyOrDefault())
-                        this.СведЗаяв.СвФЛЗаяв.Fill(ref otpr.FLObj[0].FL, ref errMes, otpr.FLObj[0].AdrObj[0]);
-                    else
-                        this.СведЗаяв.СвФЛЗаяв.Fill_2(ref otpr.FLObj[0].FL, ref errMes, null);
-                }
-                else this.СведЗаяв.СвФЛЗаяв.Fill_2(ref otpr.FLObj[0].FL, ref errMes, null);
-                if ((otpr.FLObj[0].ContactObj.Count() > 0) && !otpr.FLObj[0].ContactObj[0].IsEmptyOrDefault())
+                if (otpr.FLObj[0].AdrObj.Count > 0 && !otpr.FLObj[0].AdrObj[0].IsEmptyOrDefault())
+                    this.СведЗаяв.СвФЛЗаяв.Fill(ref otpr.FLObj[0].FL, ref errMes, otpr.FLObj[0].AdrObj[0]);
+                else
+                    this.СведЗаяв.СвФЛЗаяв.Fill_2(ref otpr.FLObj[0].FL, ref errMes, null);
+                if (otpr.FLObj[0].ContactObj.Count > 0 && !otpr.FLObj[0].ContactObj[0].IsEmptyOrDefault())
                 {
                     this.СведЗаяв.Контакт = new Common_RO_R.КонтактТип();
                     this.СведЗаяв.Контакт.Fill(otpr.FLObj[0].ContactObj[0].Contact, ref errMes);
                 }
             }
             else
-            {
                 errMes += "Нет данных о заявителе" + Environment.NewLine;
-            }
-            this.СпВыдДок = new Common_RO_R.ФайлДокументЗаявительСпВыдДок();
             this.СпВыдДок = Common_RO_R.FillSmth.FillIss(vidIssue, ref errMes);
-            if (not != null)
+            this.СпВыдДокSpecified = true;
+            if (notary != null)
             {
                 this.Подпис = new Common_RO_R.ПодписТип();
-                this.Подпис.Fill(not, ref errMes);
+                this.Подпис.Fill(notary, ref errMes);
             }
         }
     }

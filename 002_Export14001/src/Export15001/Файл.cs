@@ -1,4 +1,4 @@
-namespace Export14002
+namespace Export15001
 {
     using System;
     using System.Linq;
@@ -79,6 +79,10 @@ namespace Export14002
         
         private Common_RO_R.СвЮЛТип свЮЛField;
         
+        private ФайлДокументПрПредУвед прПредУведField;
+        
+        private ФайлДокументСвФормирЛК свФормирЛКField;
+        
         private ФайлДокументЗаявитель заявительField;
         
         private ФайлДокументКНД кНДField;
@@ -95,6 +99,24 @@ namespace Export14002
             }
             set {
                 this.свЮЛField = value;
+            }
+        }
+        
+        public ФайлДокументПрПредУвед ПрПредУвед {
+            get {
+                return this.прПредУведField;
+            }
+            set {
+                this.прПредУведField = value;
+            }
+        }
+        
+        public ФайлДокументСвФормирЛК СвФормирЛК {
+            get {
+                return this.свФормирЛКField;
+            }
+            set {
+                this.свФормирЛКField = value;
             }
         }
         
@@ -134,9 +156,9 @@ namespace Export14002
             if (csrObj.UL[0].GOtpr.Count() > 0)
             {
                 int num = csrObj.UL[0].GOtpr[0].Num.Value;
-                RecordNotary not = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
+                RecordNotary notary = csrObj.Notary.Where(r => r.Num.Value == num).FirstOrDefault();
                 this.Заявитель = new ФайлДокументЗаявитель();
-                this.Заявитель.Fill(csrObj.UL[0].GOtpr[0], ref errMes, csrObj.IdVidIssue.Value, not);
+                this.Заявитель.Fill(csrObj.UL[0].GOtpr[0], ref errMes, csrObj.IdVidIssue.Value, notary);
             }
         }
     }
