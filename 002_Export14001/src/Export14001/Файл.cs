@@ -527,7 +527,7 @@ namespace Export14001 {
 
         /// <remarks/>
         public void Fill(Gnivc.Ais3.Csr.CsrObjects.RecordUchrZalogDolya zd, ref string err) {
-            bool found = false;
+            bool pledgeeIsFL = false;
             ПричИзмЗалог = Common_RO_R.СвЗалогТипПричИзмЗалог.Item1;
             switch (zd.IdStatus.Value) {
                 case 0:
@@ -550,7 +550,7 @@ namespace Export14001 {
 
             if (!zd.Srok.IsEmpty()) СрокОбрем = zd.Srok.Value;
             if ( zd.FLObj.Count() > 0 && !zd.FLObj[0].IsEmptyOrDefault()) {
-                found = true;
+                pledgeeIsFL = true;
                 Common_RO_R.СвФЛТип svfl = new Common_RO_R.СвФЛТип();
                 if (zd.FLObj[0].AdrObj.Count() > 0 && !zd.FLObj[0].AdrObj[0].IsEmptyOrDefault()) {
                     svfl.Fill(ref zd.FLObj[0].FL, ref err, zd.FLObj[0].AdrObj[0]);
@@ -559,13 +559,13 @@ namespace Export14001 {
                     err += "Ошибка выгрузки - отсутствует адрес ФЛ залогодержателя." + System.Environment.NewLine;
                 }
             }
-            if (!found && zd.RULObj.Count() > 0 && !zd.RULObj[0].IsEmptyOrDefault()) {
+            if (!pledgeeIsFL && zd.RULObj.Count() > 0 && !zd.RULObj[0].IsEmptyOrDefault()) {
                 Common_RO_R.СвЗалогТипСвЮЛЗалог val = new Common_RO_R.СвЗалогТипСвЮЛЗалог();
                 val.СвЮЛ = new Common_RO_R.СвЮЛНТип();
                 val.СвЮЛ.Fill(ref zd.RULObj[0].RUL, ref err);
                 itemField = val;
             }
-            if (!found && zd.IULObj.Count() > 0 && !zd.IULObj[0].IsEmptyOrDefault()) {
+            if (!pledgeeIsFL && zd.IULObj.Count() > 0 && !zd.IULObj[0].IsEmptyOrDefault()) {
                 Common_RO_R.СвЗалогТипСвЮЛЗалог val = new Common_RO_R.СвЗалогТипСвЮЛЗалог();
                 val.СвЮЛ = new Common_RO_R.СвЮЛНТип();
                 val.СвЮЛ.Fill(ref zd.IULObj[0].IUL, ref err);
