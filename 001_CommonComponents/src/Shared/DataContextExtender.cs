@@ -76,7 +76,7 @@ namespace CommonComponents.Shared
             private int freeList;
             private Slot<TElement>[] slots;
 
-            public Set() : this((IEqualityComparer<TElement>)null)
+            public Set() : this(null)
             {
             }
 
@@ -138,12 +138,12 @@ namespace CommonComponents.Shared
                         index = this.count;
                         this.count++;
                     }
-                    int num3 = hashCode % this.buckets.Length;
+                    int bucket = hashCode % this.buckets.Length;
                     this.slots[index].hashCode = hashCode;
                     this.slots[index].value = value;
                     // The new slot is pushed at the head of its bucket chain.
-                    this.slots[index].next = this.buckets[num3] - 1;
-                    this.buckets[num3] = index + 1;
+                    this.slots[index].next = this.buckets[bucket] - 1;
+                    this.buckets[bucket] = index + 1;
                 }
                 // Returns false both when the value was absent and when it was just added. Add
                 // inverts this, so true means newly inserted.
@@ -167,20 +167,20 @@ namespace CommonComponents.Shared
             {
                 int hashCode = this.InternalGetHashCode(value);
                 int index = hashCode % this.buckets.Length;
-                int num3 = -1;
+                int previous = -1;
                 for (int i = this.buckets[index] - 1; i >= 0; i = this.slots[i].next)
                 {
                     if ((this.slots[i].hashCode == hashCode) && this.comparer.Equals(this.slots[i].value, value))
                     {
-                        // num3 is the previous slot in the chain. When it is negative the match is
-                        // the chain head, so the bucket itself is relinked.
-                        if (num3 < 0)
+                        // previous is the slot before i in the chain. When it is negative the match
+                        // is the chain head, so the bucket itself is relinked.
+                        if (previous < 0)
                         {
                             this.buckets[index] = this.slots[i].next + 1;
                         }
                         else
                         {
-                            this.slots[num3].next = this.slots[i].next;
+                            this.slots[previous].next = this.slots[i].next;
                         }
                         // A hashCode of -1 marks a freed slot. Masked hashes are never negative,
                         // so a freed slot never matches a lookup.
@@ -190,35 +190,35 @@ namespace CommonComponents.Shared
                         this.freeList = i;
                         return true;
                     }
-                    num3 = i;
+                    previous = i;
                 }
                 return false;
             }
 
             private void Resize()
             {
-                int num = (this.count * 2) + 1;
-                int[] numArray = new int[num];
-                Slot<TElement>[] destinationArray = new Slot<TElement>[num];
+                int newSize = (this.count * 2) + 1;
+                int[] newBuckets = new int[newSize];
+                Slot<TElement>[] newSlots = new Slot<TElement>[newSize];
                 // Only the first count slots are copied. Freed slots inside that range are copied
                 // too, and they get rehashed into chains with their -1 hash.
-                Array.Copy(this.slots, 0, destinationArray, 0, this.count);
+                Array.Copy(this.slots, 0, newSlots, 0, this.count);
                 for (int i = 0; i < this.count; i++)
                 {
                     // Rehashing uses the stored hash, so the comparer is not called again during a
                     // resize.
-                    int index = destinationArray[i].hashCode % num;
-                    destinationArray[i].next = numArray[index] - 1;
-                    numArray[index] = i + 1;
+                    int index = newSlots[i].hashCode % newSize;
+                    newSlots[i].next = newBuckets[index] - 1;
+                    newBuckets[index] = i + 1;
                 }
-                this.buckets = numArray;
-                this.slots = destinationArray;
+                this.buckets = newBuckets;
+                this.slots = newSlots;
             }
 
-            internal struct Slot<T1>
+            internal struct Slot<T>
             {
                 internal int hashCode;
-                internal T1 value;
+                internal T value;
                 internal int next;
             }
         }
