@@ -63,7 +63,7 @@ namespace CommonComponents.Shared
         /// Kept only by the deserialization constructor. The inner context is read from it later in
         /// OnDeserialization, after the whole object graph has been rebuilt.
         /// </summary>
-        readonly SerializationInfo mSiInfo;
+        readonly SerializationInfo serializationInfo;
 
         #endregion
 
@@ -113,7 +113,7 @@ namespace CommonComponents.Shared
         /// </summary>
         protected InterceptedDataContext(SerializationInfo info, StreamingContext context)
         {
-            mSiInfo = info;
+            serializationInfo = info;
             strategyDictionary =
                 new Dictionary<String, IStrategyChain>
                     {
@@ -143,15 +143,14 @@ namespace CommonComponents.Shared
         {
             // Instances built by the public constructors have no stored info, so nothing is
             // restored for them.
-            if (mSiInfo == null)
+            if (serializationInfo == null)
                 return;
             // The stored name carries its assembly, so a context type from any loadable assembly
             // resolves. When it cannot resolve, the inner context silently stays null.
-            Type t = Type.GetType(mSiInfo.GetString("ContextType"));
-            if (t == null)
+            Type contextType = Type.GetType(serializationInfo.GetString("ContextType"));
+            if (contextType == null)
                 return;
-            Object v = mSiInfo.GetValue("Context", t);
-            internalContext = (IDataContext) v;
+            internalContext = (IDataContext) serializationInfo.GetValue("Context", contextType);
         }
 
         /// <summary>
@@ -245,11 +244,10 @@ namespace CommonComponents.Shared
                         RecoveryStack = null
                     };
 
-            IStrategy s;
             // Pre-handlers run in forward order and post-handlers in reverse, so the first
             // strategy to see the event is the last to finish it, as with nested brackets.
             foreach (var strategy in strategyDictionary[CreateChildContextEvent].MakeStrategyList(ApplyDirection.Forward))
-                (s = strategy).ExecutePreHandler(strategyContext);
+                strategy.ExecutePreHandler(strategyContext);
 
             // A null Existing means the creation was blocked or never done. The exception is
             // thrown before any post-handler runs.
@@ -261,7 +259,7 @@ namespace CommonComponents.Shared
 
             // Post-handlers run only after the pre-handlers leave a non-null Existing.
             foreach (var strategy in strategyDictionary[CreateChildContextEvent].MakeStrategyList(ApplyDirection.Reverse))
-                (s = strategy).ExecutePostHandler(strategyContext);
+                strategy.ExecutePostHandler(strategyContext);
 
             #endregion
 
@@ -318,9 +316,8 @@ namespace CommonComponents.Shared
                         RecoveryStack = null
                     };
 
-            IStrategy s;
             foreach (var strategy in strategyDictionary[AddEvent].MakeStrategyList(ApplyDirection.Forward))
-                (s= strategy).ExecutePreHandler(strategyContext);
+                strategy.ExecutePreHandler(strategyContext);
 
             // A block stops the operation before the inner context changes, and no post-handlers
             // run.
@@ -338,7 +335,7 @@ namespace CommonComponents.Shared
             #region Strategy Postprocessing
 
             foreach (var strategy in strategyDictionary[AddEvent].MakeStrategyList(ApplyDirection.Reverse))
-                (s = strategy).ExecutePostHandler(strategyContext);
+                strategy.ExecutePostHandler(strategyContext);
 
             #endregion
         }
@@ -354,7 +351,7 @@ namespace CommonComponents.Shared
 
             // The caller's sequence is copied once, so it is enumerated a single time and every
             // strategy sees the same items even for a lazy or one-shot sequence.
-            var fakeList = new List<IDataContextItem>(items);
+            var itemList = new List<IDataContextItem>(items);
             #region Strategy Preprocessing
 
             var strategyContext =
@@ -363,7 +360,7 @@ namespace CommonComponents.Shared
                         DataContext = internalContext,
                         DataContextItem = null,
                         EventName = AddRangeEvent,
-                        Existing = fakeList,
+                        Existing = itemList,
                         Policies = null,
                         RecoveryStack = null
                     };
@@ -372,11 +369,10 @@ namespace CommonComponents.Shared
             // strategies A and B and items x and y, the order is A(x), A(y), B(x), B(y).
             foreach (IStrategy strategy in strategyDictionary[AddRangeEvent].MakeStrategyList(ApplyDirection.Forward))
             {
-                var s = strategy;
-                foreach (var item in fakeList)
+                foreach (var item in itemList)
                 {
                     strategyContext.DataContextItem = item;
-                    s.ExecutePreHandler(strategyContext);
+                    strategy.ExecutePreHandler(strategyContext);
 
                     // A block checked after any single item call aborts the whole range. Items
                     // already approved are not added either.
@@ -399,13 +395,12 @@ namespace CommonComponents.Shared
 
             foreach (var strategy in strategyDictionary[AddRangeEvent].MakeStrategyList(ApplyDirection.Reverse))
             {
-                var s = strategy;
                 // Post-handlers go over the original copied list, not over a replacement a
                 // strategy may have put in Existing.
-                foreach (var item in fakeList)
+                foreach (var item in itemList)
                 {
                     strategyContext.DataContextItem = item;
-                    s.ExecutePostHandler(strategyContext);
+                    strategy.ExecutePostHandler(strategyContext);
                 }
             }
             strategyContext.DataContextItem = null;
@@ -438,9 +433,8 @@ namespace CommonComponents.Shared
                         RecoveryStack = null
                     };
 
-            IStrategy s;
             foreach (var strategy in strategyDictionary[RemoveItemEvent].MakeStrategyList(ApplyDirection.Forward))
-                (s = strategy).ExecutePreHandler(strategyContext);
+                strategy.ExecutePreHandler(strategyContext);
 
             if (strategyContext.Existing == null)
                 throw new InvalidOperationException(
@@ -455,7 +449,7 @@ namespace CommonComponents.Shared
             #region Strategy Postprocessing
 
             foreach (var strategy in strategyDictionary[RemoveItemEvent].MakeStrategyList(ApplyDirection.Reverse))
-                (s = strategy).ExecutePostHandler(strategyContext);
+                strategy.ExecutePostHandler(strategyContext);
 
             #endregion
 
@@ -491,9 +485,8 @@ namespace CommonComponents.Shared
                         RecoveryStack = null
                     };
 
-            IStrategy s;
             foreach (var strategy in strategyDictionary[RemoveNameEvent].MakeStrategyList(ApplyDirection.Forward))
-                (s = strategy).ExecutePreHandler(strategyContext);
+                strategy.ExecutePreHandler(strategyContext);
 
             if (strategyContext.Existing == null)
                 throw new InvalidOperationException(
@@ -507,7 +500,7 @@ namespace CommonComponents.Shared
             #region Strategy Postprocessing
 
             foreach (var strategy in strategyDictionary[RemoveNameEvent].MakeStrategyList(ApplyDirection.Reverse))
-                (s = strategy).ExecutePostHandler(strategyContext);
+                strategy.ExecutePostHandler(strategyContext);
 
             #endregion
 
