@@ -11,10 +11,10 @@ namespace CommonComponents.Shared
     /// Ordered strategy list with copy-on-write updates: every change builds a new list under the
     /// lock and swaps it in, so readers never see a list that is being changed.
     /// </summary>
-    [DebuggerDisplay("{Name}{DebbugerView}")]
+    [DebuggerDisplay("{Name}{DebuggerView}")]
     public sealed class StrategyChain : IStrategyChain, IList<IStrategy>
     {
-        private string DebbugerView
+        private string DebuggerView
         {
             get
             {
@@ -24,7 +24,7 @@ namespace CommonComponents.Shared
                     return String.Format(":{0} [{1}]", this.strategies.Count, String.Join(";", this.strategies));
             }
         }
-        public StrategyChain(string chainName) : this(chainName, (IEnumerable<IStrategy>)null)
+        public StrategyChain(string chainName) : this(chainName, null)
         {}
 
         public StrategyChain(string chainName, IEnumerable<IStrategy> strategies)
@@ -69,10 +69,10 @@ namespace CommonComponents.Shared
         /// </summary>
         public IStrategy[] MakeStrategyList(ApplyDirection direction)
         {
-            List<IStrategy> xStrategies = this.CloneStrategies();
+            List<IStrategy> snapshot = this.CloneStrategies();
             if (direction == ApplyDirection.Reverse)
-                xStrategies.Reverse();
-            return xStrategies.ToArray();
+                snapshot.Reverse();
+            return snapshot.ToArray();
         }
 
 
@@ -207,9 +207,7 @@ namespace CommonComponents.Shared
 
         public ReadOnlyCollection<IStrategy> AsReadOnly()
         {
-            var result = this.CloneStrategies();
-
-            return result.AsReadOnly();
+            return this.CloneStrategies().AsReadOnly();
         }
     }
 }
