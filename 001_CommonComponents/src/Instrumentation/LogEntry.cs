@@ -23,7 +23,7 @@ namespace CommonComponents.Instrumentation {
         [NonSerialized]
         private Exception writeError;
 
-        public LogEntry(LogEntryTemplate template) : this(template, (IEnumerable<KeyValuePair<string, string>>)null) {}
+        public LogEntry(LogEntryTemplate template) : this(template, null) {}
 
         public LogEntry(LogEntryTemplate template, IEnumerable<KeyValuePair<string, string>> extendedProperties) : base(template) {
             ComponentName = string.Empty;
@@ -48,7 +48,7 @@ namespace CommonComponents.Instrumentation {
             InitializeEntry();
         }
 
-        public LogEntry(short subsystemId, string title, string message) : this(subsystemId, title, message, (IEnumerable<KeyValuePair<string, string>>)null) {}
+        public LogEntry(short subsystemId, string title, string message) : this(subsystemId, title, message, null) {}
 
         public LogEntry(short subsystemId, string title, string message, IEnumerable<KeyValuePair<string, string>> extendedProperties) {
             _subsystemId = subsystemId;

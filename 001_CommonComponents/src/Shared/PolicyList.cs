@@ -363,7 +363,7 @@ namespace CommonComponents.Shared
         {
             IPolicyList policyList;
             return this.TryGetInnerContainerPolicyList(out policyList) 
-                   && ((IReadablePolicyList)policyList).Contains(key);
+                   && policyList.Contains(key);
         }
 
         /// <summary>
@@ -387,7 +387,7 @@ namespace CommonComponents.Shared
             }
 
             IPolicy baseItem;
-            if (!((IReadablePolicyList)policyList).TryGet(key, out baseItem))
+            if (!policyList.TryGet(key, out baseItem))
             {
                 return false;
             }
