@@ -157,8 +157,7 @@ namespace CommonComponents.Shared
 
             // The child's parent is this wrapper, not the inner context, so lookups from the child
             // that reach the parent still go through the read-only rules.
-            var result = new DataContext(name, this, hideParentContext);
-            return result;
+            return new DataContext(name, this, hideParentContext);
         }
 
         public void Add(IDataContextItem item)

@@ -515,12 +515,12 @@ namespace CommonComponents.Shared
         {
             if(provider == null) throw new ArgumentNullException("provider");
 
-            var p = provider as TProvider;
+            var typedProvider = provider as TProvider;
             // A provider of the wrong type is rejected with InvalidCastException, not
             // ArgumentException.
-            if(p == null) throw new InvalidCastException();
+            if(typedProvider == null) throw new InvalidCastException();
 
-            InnerAdd(key, new ProviderContainer<TProvider>(key, p));
+            InnerAdd(key, new ProviderContainer<TProvider>(key, typedProvider));
         }
 
         /// <summary>
@@ -578,8 +578,7 @@ namespace CommonComponents.Shared
 
             lock (lockObject)
             {
-                var clone = new Dictionary<string, IProviderContainer>();
-                SwapContainerList(clone);
+                SwapContainerList(new Dictionary<string, IProviderContainer>());
                 defaultProvider = null;
                 defaultProviderKey = null;
             }
