@@ -15,7 +15,7 @@ namespace CommonComponents.Catalog
         /// <summary>
         /// Ссылка на предыдущий результат
         /// </summary>
-        private SchemeResultChain _previousChank;
+        private SchemeResultChain _previousChunk;
         /// <summary>
         /// Текущий результат
         /// </summary>
@@ -60,8 +60,8 @@ namespace CommonComponents.Catalog
         {
             // Following PreviousChunk walks back toward the first result; the chain is immutable
             // after construction.
-            get { return _previousChank; }
-            private set { _previousChank = value; }
+            get { return _previousChunk; }
+            private set { _previousChunk = value; }
         }
 
         /// <summary>

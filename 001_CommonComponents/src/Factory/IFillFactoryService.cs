@@ -17,6 +17,6 @@ namespace CommonComponents.Factory
 
 		bool TryRegisterTypeCatalog(TypeCatalogBase catalog);
 
-		IEnumerable<TypeCatalogBase> LookupTypeCatalogs(Assembly load);
+		IEnumerable<TypeCatalogBase> LookupTypeCatalogs(Assembly assembly);
 	}
 }

@@ -268,8 +268,8 @@ namespace CommonComponents.GenericHost
 		/// <param name="strategyTypes">Типы стратегий, образующих цепочку.</param>
 		public void ConfigureChains(string chainName, IEnumerable<Type> strategyTypes)
 		{
-			var qulifiedNames = strategyTypes.Select(strategyType => strategyType.AssemblyQualifiedName).ToList();
-			ConfigureChains(chainName, qulifiedNames);
+			var qualifiedNames = strategyTypes.Select(strategyType => strategyType.AssemblyQualifiedName).ToList();
+			ConfigureChains(chainName, qualifiedNames);
 		}
 
 		/// <summary>
@@ -324,8 +324,8 @@ namespace CommonComponents.GenericHost
 		/// <param name="strategyTypes">Типы включенных в цепочку стратегий.</param>
 		public void ConfigureEngineChains(string chainName, IEnumerable<Type> strategyTypes)
 		{
-			var qulifiedNames = strategyTypes.Select(strategyType => strategyType.AssemblyQualifiedName).ToList();
-			ConfigureEngineChains(chainName, qulifiedNames);
+			var qualifiedNames = strategyTypes.Select(strategyType => strategyType.AssemblyQualifiedName).ToList();
+			ConfigureEngineChains(chainName, qualifiedNames);
 		}
 
 		/// <summary>

@@ -11,16 +11,16 @@ namespace CommonComponents.Shared
         {
             if (object.ReferenceEquals(res, null))
                 throw new ArgumentNullException("res");
-            this.envi = res;
+            this.resource = res;
         }
 
-        private readonly IDisposable envi;
+        private readonly IDisposable resource;
 
         void IRequiresRecovery.Recover()
         {
             // Each Recover call disposes again; repeated calls depend on the resource tolerating
             // it.
-            this.envi.Dispose();
+            this.resource.Dispose();
         }
     }
 }

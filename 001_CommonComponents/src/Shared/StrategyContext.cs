@@ -150,9 +150,9 @@ namespace CommonComponents.Shared
 				get { return manager.ProfilingEntry; }
 			}
 
-			public RuntimeStrategyContext(StrategyContext dataContextStrategyContext)
+			public RuntimeStrategyContext(StrategyContext manager)
 			{
-				manager = dataContextStrategyContext;
+				this.manager = manager;
 			}
 
 			string IStrategyContext.EventName
