@@ -20,12 +20,12 @@ namespace CommonComponents.GenericHost
 		/// </summary>
 		public static readonly IEnumerable<EventBind> BuildInEventBinds = new List<EventBind>
 		{
-			new EventBind("ApplicationHost.BuildUp", BuildInChains.BuildUpChain, ApplyDirection.Forward),
-			new EventBind("ApplicationHost.TearDown", BuildInChains.BuildUpChain, ApplyDirection.Reverse),
-			new EventBind("ApplicationHost.Initialize", BuildInChains.InitializeChain, ApplyDirection.Forward),
-			new EventBind("ApplicationHost.Deinitialize", BuildInChains.InitializeChain, ApplyDirection.Reverse),
-			new EventBind("ApplicationHost.Activate", BuildInChains.ActivateChain, ApplyDirection.Forward),
-			new EventBind("ApplicationHost.Deactivate", BuildInChains.ActivateChain, ApplyDirection.Reverse)
+			new EventBind(ApplicationHostEvents.BuildUp, BuildInChains.BuildUpChain, ApplyDirection.Forward),
+			new EventBind(ApplicationHostEvents.TearDown, BuildInChains.BuildUpChain, ApplyDirection.Reverse),
+			new EventBind(ApplicationHostEvents.Initialize, BuildInChains.InitializeChain, ApplyDirection.Forward),
+			new EventBind(ApplicationHostEvents.Deinitialize, BuildInChains.InitializeChain, ApplyDirection.Reverse),
+			new EventBind(ApplicationHostEvents.Activate, BuildInChains.ActivateChain, ApplyDirection.Forward),
+			new EventBind(ApplicationHostEvents.Deactivate, BuildInChains.ActivateChain, ApplyDirection.Reverse)
 		}.AsReadOnly();
 
 		/// <summary>
