@@ -853,8 +853,7 @@ namespace CommonComponents.Instrumentation
 
             if ((producer == null) || (producer.CanSnapshotProduce == false)) { return entry; }
 
-            // The calling method is stored under the fixed name "MethodName". Calling this twice
-            // adds it twice, as far as the shown code goes.
+            // The calling method is stored under the fixed name "MethodName".
             producer.AddCallingMethodName("MethodName");
 
             return entry;

@@ -9,7 +9,7 @@ namespace CommonComponents.Validation
     public interface IValidationScope: IDisposable
     {
         /// <summary>
-        /// Subject object2s info instance.
+        /// Subject object's info instance.
         /// </summary>
         IValidationSubjectInfo SubjectInfo
         {
