@@ -12,7 +12,7 @@ namespace CommonComponents.Communication
     public class CommunicationFaultException : CommunicationException
     {
         /// <summary>
-        /// Выполняет инициализацию нового экземпляра класса <see cref="T:CommonComponents.Communication.CommunicationFaultException1"/> .
+        /// Выполняет инициализацию нового экземпляра класса <see cref="T:CommonComponents.Communication.CommunicationFaultException"/> .
         /// </summary>
         public CommunicationFaultException() :
             base()
@@ -23,7 +23,7 @@ namespace CommonComponents.Communication
         }
 
         /// <summary>
-        /// Выполняет инициализацию нового экземпляра класса <see cref="T:CommonComponents.Communication.CommunicationFaultException1"/> с указанным сообщением об ошибке.
+        /// Выполняет инициализацию нового экземпляра класса <see cref="T:CommonComponents.Communication.CommunicationFaultException"/> с указанным сообщением об ошибке.
         /// </summary>
         /// <param name="message">Сообщение об ошибке, в котором объясняется причина исключения.</param>
         public CommunicationFaultException(String message) :
@@ -33,7 +33,7 @@ namespace CommonComponents.Communication
         }
 
         /// <summary>
-        /// Выполняет инициализацию нового экземпляра класса <see cref="T:CommonComponents.Communication.CommunicationFaultException1"/> с указанным сообщением об ошибке и ссылкой на внутреннее исключение, вызвавшее данное исключение.
+        /// Выполняет инициализацию нового экземпляра класса <see cref="T:CommonComponents.Communication.CommunicationFaultException"/> с указанным сообщением об ошибке и ссылкой на внутреннее исключение, вызвавшее данное исключение.
         /// </summary>
         /// <param name="message">Сообщение об ошибке, в котором объясняется причина исключения.</param>
         /// <param name="innerException">Исключение, вызвавшее текущее исключение.</param>

@@ -13,7 +13,7 @@ namespace CommonComponents.Communication
         #region Методы
 
         /// <summary>
-        /// Выполняет инициализацию нового экземпляра класса <see cref="T:CommonComponents.Communication.CommunicationFaultException1"/> .
+        /// Выполняет инициализацию нового экземпляра класса <see cref="T:CommonComponents.Communication.CommunicationFaultException`1"/> .
         /// </summary>
         public CommunicationFaultException(TDetail detail) :
             this(detail, string.Empty)
@@ -21,7 +21,7 @@ namespace CommonComponents.Communication
         }
 
         /// <summary>
-        /// Выполняет инициализацию нового экземпляра класса <see cref="T:CommonComponents.Communication.CommunicationFaultException1"/> с указанным сообщением об ошибке.
+        /// Выполняет инициализацию нового экземпляра класса <see cref="T:CommonComponents.Communication.CommunicationFaultException`1"/> с указанным сообщением об ошибке.
         /// </summary>
         /// <param name="message">Сообщение об ошибке, в котором объясняется причина исключения.</param>
         public CommunicationFaultException(TDetail detail, String message) :
@@ -30,7 +30,7 @@ namespace CommonComponents.Communication
         }
 
         /// <summary>
-        /// Выполняет инициализацию нового экземпляра класса <see cref="T:CommonComponents.Communication.CommunicationFaultException1"/> с указанным сообщением об ошибке и ссылкой на внутреннее исключение, вызвавшее данное исключение.
+        /// Выполняет инициализацию нового экземпляра класса <see cref="T:CommonComponents.Communication.CommunicationFaultException`1"/> с указанным сообщением об ошибке и ссылкой на внутреннее исключение, вызвавшее данное исключение.
         /// </summary>
         /// <param name="message">Сообщение об ошибке, в котором объясняется причина исключения.</param>
         /// <param name="innerException">Исключение, вызвавшее текущее исключение.</param>
