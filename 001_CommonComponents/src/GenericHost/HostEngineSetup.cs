@@ -20,12 +20,12 @@ namespace CommonComponents.GenericHost
 		/// </summary>
 		public static readonly IEnumerable<EventBind> BuildInEventBinds = new List<EventBind>
 		{
-			new EventBind("ApplicationHost.BuildUp", BuildInChains.BuildUpChain, ApplyDirection.Forward),
-			new EventBind("ApplicationHost.TearDown", BuildInChains.BuildUpChain, ApplyDirection.Reverse),
-			new EventBind("ApplicationHost.Initialize", BuildInChains.InitializeChain, ApplyDirection.Forward),
-			new EventBind("ApplicationHost.Deinitialize", BuildInChains.InitializeChain, ApplyDirection.Reverse),
-			new EventBind("ApplicationHost.Activate", BuildInChains.ActivateChain, ApplyDirection.Forward),
-			new EventBind("ApplicationHost.Deactivate", BuildInChains.ActivateChain, ApplyDirection.Reverse)
+			new EventBind(ApplicationHostEvents.BuildUp, BuildInChains.BuildUpChain, ApplyDirection.Forward),
+			new EventBind(ApplicationHostEvents.TearDown, BuildInChains.BuildUpChain, ApplyDirection.Reverse),
+			new EventBind(ApplicationHostEvents.Initialize, BuildInChains.InitializeChain, ApplyDirection.Forward),
+			new EventBind(ApplicationHostEvents.Deinitialize, BuildInChains.InitializeChain, ApplyDirection.Reverse),
+			new EventBind(ApplicationHostEvents.Activate, BuildInChains.ActivateChain, ApplyDirection.Forward),
+			new EventBind(ApplicationHostEvents.Deactivate, BuildInChains.ActivateChain, ApplyDirection.Reverse)
 		}.AsReadOnly();
 
 		/// <summary>
@@ -268,8 +268,8 @@ namespace CommonComponents.GenericHost
 		/// <param name="strategyTypes">Типы стратегий, образующих цепочку.</param>
 		public void ConfigureChains(string chainName, IEnumerable<Type> strategyTypes)
 		{
-			var qulifiedNames = strategyTypes.Select(strategyType => strategyType.AssemblyQualifiedName).ToList();
-			ConfigureChains(chainName, qulifiedNames);
+			var qualifiedNames = strategyTypes.Select(strategyType => strategyType.AssemblyQualifiedName).ToList();
+			ConfigureChains(chainName, qualifiedNames);
 		}
 
 		/// <summary>
@@ -324,8 +324,8 @@ namespace CommonComponents.GenericHost
 		/// <param name="strategyTypes">Типы включенных в цепочку стратегий.</param>
 		public void ConfigureEngineChains(string chainName, IEnumerable<Type> strategyTypes)
 		{
-			var qulifiedNames = strategyTypes.Select(strategyType => strategyType.AssemblyQualifiedName).ToList();
-			ConfigureEngineChains(chainName, qulifiedNames);
+			var qualifiedNames = strategyTypes.Select(strategyType => strategyType.AssemblyQualifiedName).ToList();
+			ConfigureEngineChains(chainName, qualifiedNames);
 		}
 
 		/// <summary>
